@@ -441,7 +441,8 @@ namespace CysaDex
 			// create authentication with header
 			string login = String.Format("{0}/{1}", NifEmitente, UtilizadorApp);
 			Microsoft.Web.Services3.Design.Policy apolicy = new Microsoft.Web.Services3.Design.Policy();
-			apolicy.Assertions.Add(new ChangeSoapHeader(certCAfromStore, login, PasswordServico, ""));
+			ChangeSoapHeader lheader = new ChangeSoapHeader(certCAfromStore, login, PasswordServico, "");
+			apolicy.Assertions.Add(lheader);
 			lfat.SetPolicy(apolicy);
 
 			// Add Certificate
@@ -519,10 +520,16 @@ namespace CysaDex
 			try
 			{
 				response = lfat.RegisterInvoice(request);
+				cr.Code = response.ReturnCode;
+				cr.Description = response.ReturnMessage;
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				cr.Code = -1;
+				cr.Description = ex.Message;
 			}
+			cr.EnvelopeSent = lheader.EnvelopeSent;
+			cr.EnvelopeReceived = lheader.EnvelopeReceived;
 			return cr;
 		} // Register Invoice
 

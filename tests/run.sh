@@ -3,6 +3,8 @@
 set -eu
 cd "$(dirname "$0")/.."
 dotnet build tests/CysaDex.Tests.csproj -nologo -v q -clp:ErrorsOnly
+# Certificados do stand-in da AT (CA, AT, cliente) nos arquivos do Mono, quando ainda não existem.
+[ -f stubs/ATWebServices/data/serials.env ] || bash stubs/ATWebServices/make-certs.sh
 runner="$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net472)/xunit.console.exe"
 set +e
 MONO_IOMAP=all mono "$runner" tests/bin/Debug/net48/CysaDex.Tests.dll -noshadow -xml tests/bin/result.xml

@@ -830,9 +830,8 @@ namespace CysaDex
                         if (mod22ValResp.dadosPagamento != null)
                         {
                             returnObj.SubmitDadosPaga_DataLimitePag  = mod22ValResp.dadosPagamento.dataLimitePagamento;
-                            // Unlike the other services, this amount is copied without dividing by
-                            // 100.
-                            returnObj.SubmitDadosPaga_Valor          = mod22ValResp.dadosPagamento.importancia;
+                            // Em cêntimos, como nos outros serviços.
+                            returnObj.SubmitDadosPaga_Valor          = mod22ValResp.dadosPagamento.importancia / 100d;
                             returnObj.SubmitDadosPaga_Ref            = mod22ValResp.dadosPagamento.referencia;
                         }
 
@@ -853,6 +852,7 @@ namespace CysaDex
 
                         // dadosSubmissao is dereferenced without a null check; a response without
                         // it ends in the catch below.
+                        returnObj.SubmitEstado = mod22ValResp.dadosSubmissao.estado;
                         if (mod22ValResp.dadosSubmissao.contribuinte != null)
                         {
                             for (int i = 0; i < mod22ValResp.dadosSubmissao.contribuinte.Length; i++)

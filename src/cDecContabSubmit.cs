@@ -674,8 +674,9 @@ namespace CysaDex
 
                         returnObj.OutputFileName = SaveResponseFile(mod22ValResp.documento, outFilePath);
 
-                        // dadosPagamento is read without a null check, so a response without it
-                        // throws inside the try and lands in the -10003 path.
+                        // A refused payment comes without dadosPagamento: the service's code and
+                        // message stand.
+                        if (mod22ValResp.dadosPagamento == null) { return returnObj; }
                         returnObj.SubmitDadosPaga_Ref = mod22ValResp.dadosPagamento.referencia;
                         // Only fields flagged as Specified are copied; the others keep the result
                         // object's defaults.

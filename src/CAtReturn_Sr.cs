@@ -90,11 +90,64 @@ namespace CysaDex
     {
     }
 
+    /// <summary>
+    /// Resultado de RegistaDocTransp2023: código e mensagens da AT, o código que a AT deu ao documento
+    /// de transporte (ATDocCodeID) e os envelopes.
+    /// </summary>
     [ComVisible(true)]
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("167203C1-31BF-4DF4-8524-10D9B2E4921F")]
     public class cDadosTransp_Ret
     {
+        private int mCode;
+        private string mDescription = "";
+        private string mDocumentNumber = "";
+        private string mATCUD = "";
+        private string mATDocCodeID = "";
+        private string mEnvelopeSent = "";
+        private string mEnvelopeReceived = "";
+
+        public int Code
+        {
+            get { return mCode; }
+            set { mCode = value; }
+        }
+
+        public string Description
+        {
+            get { return mDescription; }
+            set { mDescription = value; }
+        }
+
+        public string DocumentNumber
+        {
+            get { return mDocumentNumber; }
+            set { mDocumentNumber = value; }
+        }
+
+        public string ATCUD
+        {
+            get { return mATCUD; }
+            set { mATCUD = value; }
+        }
+
+        public string ATDocCodeID
+        {
+            get { return mATDocCodeID; }
+            set { mATDocCodeID = value; }
+        }
+
+        public string EnvelopeSent
+        {
+            get { return mEnvelopeSent; }
+            set { mEnvelopeSent = value; }
+        }
+
+        public string EnvelopeReceived
+        {
+            get { return mEnvelopeReceived; }
+            set { mEnvelopeReceived = value; }
+        }
     }
 
     /// <summary>

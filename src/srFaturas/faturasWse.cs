@@ -47,6 +47,8 @@ namespace CysaDex.srFaturas {
         
         private bool invoiceStatusFieldSpecified;
         
+        private string eACCodeField;
+        
         private object itemField;
         
         private RegisterInvoiceTypeLine[] lineField;
@@ -107,6 +109,15 @@ namespace CysaDex.srFaturas {
             }
             set {
                 this.invoiceStatusFieldSpecified = value;
+            }
+        }
+        
+        public string EACCode {
+            get {
+                return this.eACCodeField;
+            }
+            set {
+                this.eACCodeField = value;
             }
         }
         
@@ -209,6 +220,8 @@ namespace CysaDex.srFaturas {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://servicos.portaldasfinancas.gov.pt/faturas/")]
     public partial class RegisterInvoiceTypeLine {
         
+        private OrderReference[] orderReferencesField;
+        
         private decimal itemField;
         
         private ItemChoiceType itemElementNameField;
@@ -216,6 +229,16 @@ namespace CysaDex.srFaturas {
         private Tax taxField;
         
         private string taxExemptionReasonField;
+        
+        [System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=false)]
+        public OrderReference[] OrderReferences {
+            get {
+                return this.orderReferencesField;
+            }
+            set {
+                this.orderReferencesField = value;
+            }
+        }
         
         [System.Xml.Serialization.XmlElementAttribute("CreditAmount", typeof(decimal))]
         [System.Xml.Serialization.XmlElementAttribute("DebitAmount", typeof(decimal))]
@@ -254,6 +277,37 @@ namespace CysaDex.srFaturas {
             }
             set {
                 this.taxExemptionReasonField = value;
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://servicos.portaldasfinancas.gov.pt/faturas/")]
+    public partial class OrderReference {
+        
+        private string originatingONField;
+        
+        private System.DateTime orderDateField;
+        
+        public string OriginatingON {
+            get {
+                return this.originatingONField;
+            }
+            set {
+                this.originatingONField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date")]
+        public System.DateTime OrderDate {
+            get {
+                return this.orderDateField;
+            }
+            set {
+                this.orderDateField = value;
             }
         }
     }

@@ -81,6 +81,154 @@ namespace CysaDex
     [Guid("FCB214B6-254E-4677-98CB-B3868ECBA654")]
     public class CATReturn_InfoSeries
     {
+        // Série como a AT a devolve; os quatro últimos campos só vêm nas séries de autofaturação.
+        private string mSerie = "";
+        private string mTipoSerie = "";
+        private string mClasseDoc = "";
+        private string mTipoDoc = "";
+        private string mNumInicialSeq = "";
+        private string mNumFinalSeq = "";
+        private DateTime mDataInicioPrevUtiliz;
+        private string mSeqUltimoDocEmitido = "";
+        private string mMeioProcessamento = "";
+        private string mNumCertSWFatur = "";
+        private string mCodValidacaoSerie = "";
+        private DateTime mDataRegisto;
+        private string mEstado = "";
+        private string mMotivoEstado = "";
+        private string mJustificacao = "";
+        private DateTime mDataEstado;
+        private string mNifComunicou = "";
+        private string mAcordoRegistadoCom = "";
+        private string mNifAssociadoAoAcordo = "";
+        private string mPaisEstrangeiro = "";
+        private string mNomeEstrangeiro = "";
+
+        public string Serie
+        {
+            get { return mSerie; }
+            set { mSerie = value; }
+        }
+
+        public string TipoSerie
+        {
+            get { return mTipoSerie; }
+            set { mTipoSerie = value; }
+        }
+
+        public string ClasseDoc
+        {
+            get { return mClasseDoc; }
+            set { mClasseDoc = value; }
+        }
+
+        public string TipoDoc
+        {
+            get { return mTipoDoc; }
+            set { mTipoDoc = value; }
+        }
+
+        public string NumInicialSeq
+        {
+            get { return mNumInicialSeq; }
+            set { mNumInicialSeq = value; }
+        }
+
+        public string NumFinalSeq
+        {
+            get { return mNumFinalSeq; }
+            set { mNumFinalSeq = value; }
+        }
+
+        public DateTime DataInicioPrevUtiliz
+        {
+            get { return mDataInicioPrevUtiliz; }
+            set { mDataInicioPrevUtiliz = value; }
+        }
+
+        public string SeqUltimoDocEmitido
+        {
+            get { return mSeqUltimoDocEmitido; }
+            set { mSeqUltimoDocEmitido = value; }
+        }
+
+        public string MeioProcessamento
+        {
+            get { return mMeioProcessamento; }
+            set { mMeioProcessamento = value; }
+        }
+
+        public string NumCertSWFatur
+        {
+            get { return mNumCertSWFatur; }
+            set { mNumCertSWFatur = value; }
+        }
+
+        public string CodValidacaoSerie
+        {
+            get { return mCodValidacaoSerie; }
+            set { mCodValidacaoSerie = value; }
+        }
+
+        public DateTime DataRegisto
+        {
+            get { return mDataRegisto; }
+            set { mDataRegisto = value; }
+        }
+
+        public string Estado
+        {
+            get { return mEstado; }
+            set { mEstado = value; }
+        }
+
+        public string MotivoEstado
+        {
+            get { return mMotivoEstado; }
+            set { mMotivoEstado = value; }
+        }
+
+        public string Justificacao
+        {
+            get { return mJustificacao; }
+            set { mJustificacao = value; }
+        }
+
+        public DateTime DataEstado
+        {
+            get { return mDataEstado; }
+            set { mDataEstado = value; }
+        }
+
+        public string NifComunicou
+        {
+            get { return mNifComunicou; }
+            set { mNifComunicou = value; }
+        }
+
+        public string AcordoRegistadoCom
+        {
+            get { return mAcordoRegistadoCom; }
+            set { mAcordoRegistadoCom = value; }
+        }
+
+        public string NifAssociadoAoAcordo
+        {
+            get { return mNifAssociadoAoAcordo; }
+            set { mNifAssociadoAoAcordo = value; }
+        }
+
+        public string PaisEstrangeiro
+        {
+            get { return mPaisEstrangeiro; }
+            set { mPaisEstrangeiro = value; }
+        }
+
+        public string NomeEstrangeiro
+        {
+            get { return mNomeEstrangeiro; }
+            set { mNomeEstrangeiro = value; }
+        }
     }
 
     [ComVisible(true)]
@@ -88,6 +236,70 @@ namespace CysaDex
     [Guid("071B494A-648D-4984-AF4C-C855BFB90836")]
     public class CATReturn_InfoAcordos
     {
+        // Acordo prévio de autofaturação; PeriodoAutorizacaoAte fica DateTime.MinValue quando a AT não o indica.
+        private string mAcordoRegistadoCom = "";
+        private string mNifAdquirente = "";
+        private string mNomeAdquirente = "";
+        private string mNifAssociadoAoAcordo = "";
+        private string mNomeNifAssociadoAoAcordo = "";
+        private string mPaisEstrangeiro = "";
+        private string mEstado = "";
+        private DateTime mPeriodoAutorizacaoDe;
+        private DateTime mPeriodoAutorizacaoAte;
+
+        public string AcordoRegistadoCom
+        {
+            get { return mAcordoRegistadoCom; }
+            set { mAcordoRegistadoCom = value; }
+        }
+
+        public string NifAdquirente
+        {
+            get { return mNifAdquirente; }
+            set { mNifAdquirente = value; }
+        }
+
+        public string NomeAdquirente
+        {
+            get { return mNomeAdquirente; }
+            set { mNomeAdquirente = value; }
+        }
+
+        public string NifAssociadoAoAcordo
+        {
+            get { return mNifAssociadoAoAcordo; }
+            set { mNifAssociadoAoAcordo = value; }
+        }
+
+        public string NomeNifAssociadoAoAcordo
+        {
+            get { return mNomeNifAssociadoAoAcordo; }
+            set { mNomeNifAssociadoAoAcordo = value; }
+        }
+
+        public string PaisEstrangeiro
+        {
+            get { return mPaisEstrangeiro; }
+            set { mPaisEstrangeiro = value; }
+        }
+
+        public string Estado
+        {
+            get { return mEstado; }
+            set { mEstado = value; }
+        }
+
+        public DateTime PeriodoAutorizacaoDe
+        {
+            get { return mPeriodoAutorizacaoDe; }
+            set { mPeriodoAutorizacaoDe = value; }
+        }
+
+        public DateTime PeriodoAutorizacaoAte
+        {
+            get { return mPeriodoAutorizacaoAte; }
+            set { mPeriodoAutorizacaoAte = value; }
+        }
     }
 
     [ComVisible(true)]

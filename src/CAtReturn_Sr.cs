@@ -313,8 +313,6 @@ namespace CysaDex
     {
         private int mCode;
         private string mDescription = "";
-        private string mDocumentNumber = "";
-        private string mATCUD = "";
         private string mATDocCodeID = "";
         private string mEnvelopeSent = "";
         private string mEnvelopeReceived = "";
@@ -329,18 +327,6 @@ namespace CysaDex
         {
             get { return mDescription; }
             set { mDescription = value; }
-        }
-
-        public string DocumentNumber
-        {
-            get { return mDocumentNumber; }
-            set { mDocumentNumber = value; }
-        }
-
-        public string ATCUD
-        {
-            get { return mATCUD; }
-            set { mATCUD = value; }
         }
 
         public string ATDocCodeID

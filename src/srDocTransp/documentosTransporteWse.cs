@@ -53,9 +53,9 @@ namespace CysaDex.srDocTransp {
         
         private MovementType movementTypeField;
         
-        private string itemField;
+        private string customerTaxIDField;
         
-        private ItemChoiceType itemElementNameField;
+        private string supplierTaxIDField;
         
         private AddressStructurePT customerAddressField;
         
@@ -165,25 +165,23 @@ namespace CysaDex.srDocTransp {
             }
         }
         
-        [System.Xml.Serialization.XmlElementAttribute("CustomerTaxID", typeof(string), Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
-        [System.Xml.Serialization.XmlElementAttribute("SupplierTaxID", typeof(string), Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
-        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
-        public string Item {
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string CustomerTaxID {
             get {
-                return this.itemField;
+                return this.customerTaxIDField;
             }
             set {
-                this.itemField = value;
+                this.customerTaxIDField = value;
             }
         }
         
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        public ItemChoiceType ItemElementName {
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string SupplierTaxID {
             get {
-                return this.itemElementNameField;
+                return this.supplierTaxIDField;
             }
             set {
-                this.itemElementNameField = value;
+                this.supplierTaxIDField = value;
             }
         }
         
@@ -364,16 +362,6 @@ namespace CysaDex.srDocTransp {
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="https://servicos.portaldasfinancas.gov.pt/sgdtws/documentosTransporte/", IncludeInSchema=false)]
-    public enum ItemChoiceType {
-        
-        CustomerTaxID,
-        
-        SupplierTaxID,
-    }
-    
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
-    [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="https://servicos.portaldasfinancas.gov.pt/sgdtws/documentosTransporte/")]
@@ -469,10 +457,6 @@ namespace CysaDex.srDocTransp {
         
         private ResponseStatus[] responseStatusField;
         
-        private string documentNumberField;
-        
-        private string aTCUDField;
-        
         private string aTDocCodeIDField;
         
         [System.Xml.Serialization.XmlElementAttribute("ResponseStatus", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
@@ -482,26 +466,6 @@ namespace CysaDex.srDocTransp {
             }
             set {
                 this.responseStatusField = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
-        public string DocumentNumber {
-            get {
-                return this.documentNumberField;
-            }
-            set {
-                this.documentNumberField = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
-        public string ATCUD {
-            get {
-                return this.aTCUDField;
-            }
-            set {
-                this.aTCUDField = value;
             }
         }
         

@@ -1309,16 +1309,16 @@ namespace CysaDex
                     // A reply marking the amount as not defined yields -1. Otherwise -1 stays as
                     // the default when the item cannot be cast to a double, so -1 means no usable
                     // amount in both cases.
-                    if (outRef.GetType() == typeof(RefundQueryResultsTypeRefundableAmountNotDefined))
+                    if (outRef.Item is RefundQueryResultsTypeRefundableAmountNotDefined)
                     {
                         ret.Reembolso_Valor = -1;
                     } else
                     {
                         ret.Reembolso_Valor = -1;
-                        // Esta informação vem em string 
+                        // Esta informação vem em decimal
                         try
                         {
-                            ret.Reembolso_Valor = (double)outRef.Item;
+                            ret.Reembolso_Valor = (double)(decimal)outRef.Item;
                         }
                         catch
                         {

@@ -99,13 +99,13 @@ namespace ATWebServices
 		{
 			XmlElement cont = req.Find("ContingencySubmission");
 			string code = Txt(cont, "TaxFreeCommCode"), qr = Txt(cont, "QRCodeContent");
-			Comunicacao c = Registo(Child(cont, "TaxFreeComm"), req.Nif);
 			if (code == null || !Regex.IsMatch(code, @"^PT\.\d{3}\.\d{3}\.\d{3}\.[A-Y][A-Z]{2}\.[1-9]\d{0,5}\.[A-Z\d]{2}$")
-				|| code.Substring(3, 11).Replace(".", "") != c.Seller)
-				throw new Recusa("4006", "Código de contingência inválido para o vendedor " + c.Seller + ".");
+				|| code.Substring(3, 11).Replace(".", "") != req.Nif)
+				throw new Recusa("4006", "Código de contingência inválido para o vendedor " + req.Nif + ".");
 			if (qr == null || !qr.StartsWith(code + "*")) throw new Recusa("4006", "O conteúdo do código QR não começa pelo código da comunicação.");
-			if (c.Faturas.Count != 1) throw new Recusa("4003", "Uma comunicação de contingência tem uma só fatura.");
 			if (Comunicacoes.Any(x => x.Code == code)) throw new Recusa("4006", "A comunicação " + code + " já está registada.");
+			Comunicacao c = Registo(Child(cont, "TaxFreeComm"), req.Nif);
+			if (c.Faturas.Count != 1) throw new Recusa("4003", "Uma comunicação de contingência tem uma só fatura.");
 			c.Code = code;
 			c.Qr = qr;
 			Comunicacoes.Add(c);

@@ -505,8 +505,7 @@ namespace CysaDex
                             info.NomeCC = infoType[i].nomeCC;
                         }
 
-                        // Errors from every returned declaration go into one shared list, with no
-                        // link back to the declaration they came from.
+                        // Each declaration keeps its own errors (getErro of the listed declaration).
                         if (infoType[i].erros != null)
                         {
                             srObrigAcessorias.informacaoErrosType erroType = infoType[i].erros;
@@ -523,7 +522,7 @@ namespace CysaDex
                                     coluna = erro.localizacao.coluna;
                                     linha = erro.localizacao.linha;
                                 }
-                                rs.mErros.Add(new cObrigAcessoriasErroAlert(erro.codigo, erro.anexo, erro.campo, erro.linha, coluna, linha, erro.mensagem, erro.quadro, erro.tabela));
+                                info.mErros.Add(new cObrigAcessoriasErroAlert(erro.codigo, erro.anexo, erro.campo, erro.linha, coluna, linha, erro.mensagem, erro.quadro, erro.tabela));
                             }
                         }
 

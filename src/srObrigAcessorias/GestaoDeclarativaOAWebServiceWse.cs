@@ -20,7 +20,7 @@ namespace CysaDex.srObrigAcessorias {
         }
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://at.gov.pt/oaatws/validarDeclaracao", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
-        [return: System.Xml.Serialization.XmlElementAttribute(Namespace="http://at.gov.pt/oaatws/")]
+        [return: System.Xml.Serialization.XmlElementAttribute("validarDeclaracaoResponse", Namespace="http://at.gov.pt/oaatws/")]
         public validarDeclaracaoResponse validarDeclaracao([System.Xml.Serialization.XmlElementAttribute(Namespace="http://at.gov.pt/oaatws/")] validarDeclaracaoRequest validarDeclaracaoRequest) {
             object[] results = this.Invoke("validarDeclaracao", new object[] {
                         validarDeclaracaoRequest});
@@ -28,7 +28,7 @@ namespace CysaDex.srObrigAcessorias {
         }
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://at.gov.pt/oaatws/submeterDeclaracao", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
-        [return: System.Xml.Serialization.XmlElementAttribute(Namespace="http://at.gov.pt/oaatws/")]
+        [return: System.Xml.Serialization.XmlElementAttribute("submeterDeclaracaoResponse", Namespace="http://at.gov.pt/oaatws/")]
         public submeterDeclaracaoResponse submeterDeclaracao([System.Xml.Serialization.XmlElementAttribute(Namespace="http://at.gov.pt/oaatws/")] submeterDeclaracaoRequest submeterDeclaracaoRequest) {
             object[] results = this.Invoke("submeterDeclaracao", new object[] {
                         submeterDeclaracaoRequest});
@@ -36,7 +36,7 @@ namespace CysaDex.srObrigAcessorias {
         }
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://at.gov.pt/oaatws/consultarDeclaracoes", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
-        [return: System.Xml.Serialization.XmlElementAttribute(Namespace="http://at.gov.pt/oaatws/")]
+        [return: System.Xml.Serialization.XmlElementAttribute("consultarDeclaracoesResponse", Namespace="http://at.gov.pt/oaatws/")]
         public consultarDeclaracoesResponse consultarDeclaracoes([System.Xml.Serialization.XmlElementAttribute(Namespace="http://at.gov.pt/oaatws/")] consultarDeclaracoesRequest consultarDeclaracoesRequest) {
             object[] results = this.Invoke("consultarDeclaracoes", new object[] {
                         consultarDeclaracoesRequest});
@@ -44,7 +44,7 @@ namespace CysaDex.srObrigAcessorias {
         }
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://at.gov.pt/oaatws/obterComprovativo", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
-        [return: System.Xml.Serialization.XmlElementAttribute(Namespace="http://at.gov.pt/oaatws/")]
+        [return: System.Xml.Serialization.XmlElementAttribute("obterComprovativoResponse", Namespace="http://at.gov.pt/oaatws/")]
         public obterComprovativoResponse obterComprovativo([System.Xml.Serialization.XmlElementAttribute(Namespace="http://at.gov.pt/oaatws/")] obterComprovativoRequest obterComprovativoRequest) {
             object[] results = this.Invoke("obterComprovativo", new object[] {
                         obterComprovativoRequest});
@@ -52,7 +52,7 @@ namespace CysaDex.srObrigAcessorias {
         }
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://at.gov.pt/oaatws/obterReferenciaPagamento", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
-        [return: System.Xml.Serialization.XmlElementAttribute(Namespace="http://at.gov.pt/oaatws/")]
+        [return: System.Xml.Serialization.XmlElementAttribute("obterReferenciaPagamentoResponse", Namespace="http://at.gov.pt/oaatws/")]
         public obterReferenciaPagamentoResponse obterReferenciaPagamento([System.Xml.Serialization.XmlElementAttribute(Namespace="http://at.gov.pt/oaatws/")] obterReferenciaPagamentoRequest obterReferenciaPagamentoRequest) {
             object[] results = this.Invoke("obterReferenciaPagamento", new object[] {
                         obterReferenciaPagamentoRequest});
@@ -60,7 +60,7 @@ namespace CysaDex.srObrigAcessorias {
         }
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://at.gov.pt/oaatws/obterErrosDeclaracao", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
-        [return: System.Xml.Serialization.XmlElementAttribute(Namespace="http://at.gov.pt/oaatws/")]
+        [return: System.Xml.Serialization.XmlElementAttribute("obterErrosResponse", Namespace="http://at.gov.pt/oaatws/")]
         public obterErrosResponse obterErrosDeclaracao([System.Xml.Serialization.XmlElementAttribute(Namespace="http://at.gov.pt/oaatws/")] obterErrosRequest obterErrosRequest) {
             object[] results = this.Invoke("obterErrosDeclaracao", new object[] {
                         obterErrosRequest});

@@ -1,202 +1,11 @@
 namespace CysaDex.srComunicacaoSeriesSeriesAuFt {
+    // Os campos da série são os de seriesInfo do serviço de séries.
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9037.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://at.gov.pt/")]
-    public class infoSerie {
-        
-        private string serieField;
-        
-        private string tipoSerieField;
-        
-        private string classeDocField;
-        
-        private string tipoDocField;
-        
-        private string numInicialSeqField;
-        
-        private System.DateTime dataInicioPrevUtilizField;
-        
-        private string seqUltimoDocEmitidoField;
-        
-        private string meioProcessamentoField;
-        
-        private string numCertSWFaturField;
-        
-        private string codValidacaoSerieField;
-        
-        private System.DateTime dataRegistoField;
-        
-        private string estadoField;
-        
-        private string motivoEstadoField;
-        
-        private string justificacaoField;
-        
-        private System.DateTime dataEstadoField;
-        
-        private string nifComunicouField;
-        
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
-        public string serie {
-            get {
-                return this.serieField;
-            }
-            set {
-                this.serieField = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
-        public string tipoSerie {
-            get {
-                return this.tipoSerieField;
-            }
-            set {
-                this.tipoSerieField = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
-        public string classeDoc {
-            get {
-                return this.classeDocField;
-            }
-            set {
-                this.classeDocField = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
-        public string tipoDoc {
-            get {
-                return this.tipoDocField;
-            }
-            set {
-                this.tipoDocField = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, DataType="integer")]
-        public string numInicialSeq {
-            get {
-                return this.numInicialSeqField;
-            }
-            set {
-                this.numInicialSeqField = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, DataType="date")]
-        public System.DateTime dataInicioPrevUtiliz {
-            get {
-                return this.dataInicioPrevUtilizField;
-            }
-            set {
-                this.dataInicioPrevUtilizField = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, DataType="integer")]
-        public string seqUltimoDocEmitido {
-            get {
-                return this.seqUltimoDocEmitidoField;
-            }
-            set {
-                this.seqUltimoDocEmitidoField = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
-        public string meioProcessamento {
-            get {
-                return this.meioProcessamentoField;
-            }
-            set {
-                this.meioProcessamentoField = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, DataType="integer")]
-        public string numCertSWFatur {
-            get {
-                return this.numCertSWFaturField;
-            }
-            set {
-                this.numCertSWFaturField = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
-        public string codValidacaoSerie {
-            get {
-                return this.codValidacaoSerieField;
-            }
-            set {
-                this.codValidacaoSerieField = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, DataType="date")]
-        public System.DateTime dataRegisto {
-            get {
-                return this.dataRegistoField;
-            }
-            set {
-                this.dataRegistoField = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
-        public string estado {
-            get {
-                return this.estadoField;
-            }
-            set {
-                this.estadoField = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
-        public string motivoEstado {
-            get {
-                return this.motivoEstadoField;
-            }
-            set {
-                this.motivoEstadoField = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
-        public string justificacao {
-            get {
-                return this.justificacaoField;
-            }
-            set {
-                this.justificacaoField = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
-        public System.DateTime dataEstado {
-            get {
-                return this.dataEstadoField;
-            }
-            set {
-                this.dataEstadoField = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
-        public string nifComunicou {
-            get {
-                return this.nifComunicouField;
-            }
-            set {
-                this.nifComunicouField = value;
-            }
-        }
+    public class infoSerie : CysaDex.srComunicacaoSeries.seriesInfo {
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9037.0")]
@@ -255,36 +64,13 @@ namespace CysaDex.srComunicacaoSeriesSeriesAuFt {
         }
     }
     
+    // O resultado da operação tem os campos de operationResultInfo do serviço de séries.
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9037.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://at.gov.pt/")]
-    public class infoResultOper {
-        
-        private string codResultOperField;
-        
-        private string msgResultOperField;
-        
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, DataType="integer")]
-        public string codResultOper {
-            get {
-                return this.codResultOperField;
-            }
-            set {
-                this.codResultOperField = value;
-            }
-        }
-        
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
-        public string msgResultOper {
-            get {
-                return this.msgResultOperField;
-            }
-            set {
-                this.msgResultOperField = value;
-            }
-        }
+    public class infoResultOper : CysaDex.srComunicacaoSeries.operationResultInfo {
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9037.0")]

@@ -129,6 +129,11 @@ namespace CysaDex
             return new DateTime(int.Parse(value.Substring(0, 4)), int.Parse(value.Substring(5, 2)), int.Parse(value.Substring(8, 2)));
         }
 
+        private static DateTime data(string value)
+        {
+            return data(value, out _);
+        }
+
         // Tipo de documento como a AT o espera (sem espaços, em maiúsculas).
         private static string tipo(string TipoMovClassifica)
         {
@@ -224,7 +229,7 @@ namespace CysaDex
             return executar<SeriesWSService>(Testes, "SeriesWSService", ClientCertSN, ATCertSN, NIFEmpresa, Subutilizador, Password, (ws, ret) =>
             {
                 seriesResp r = ws.registarSerie(texto(Serie), tipoSerie(DocFormacao, DocRecuperacao), classeObrigatoria(tipoDoc), tipoDoc,
-                    NumIni.ToString(), data(DataPrevistaInicio, out _), NumCertSoftware.ToString(), texto(MeioProcessamento));
+                    NumIni.ToString(), data(DataPrevistaInicio), NumCertSoftware.ToString(), texto(MeioProcessamento));
                 ler(ret, r.infoResultOper, new[] { r.infoSerie });
             });
         }
@@ -276,7 +281,7 @@ namespace CysaDex
             return executar<SeriesAutoFaturacaoWSServiceWse>(Testes, "SeriesAutoFaturacaoWSService", ClientCertSN, ATCertSN, NIFEmpresa, Subutilizador, Password, (ws, ret) =>
             {
                 serieAutofaturacaoResp r = ws.registarSerieAutofaturacao(texto(Serie), classeObrigatoria(tipoDoc), tipoDoc, NumIni.ToString(),
-                    data(DataPrevistaInicio, out _), NumCertSoftware.ToString(), texto(AutoFT_TipoAcordo), texto(AutoFT_NIF),
+                    data(DataPrevistaInicio), NumCertSoftware.ToString(), texto(AutoFT_TipoAcordo), texto(AutoFT_NIF),
                     opcional(AutoFT_Pais), opcional(AutoFT_Nome));
                 ler(ret, r.infoResultOper, new[] { r.infoSerieAutofaturacao });
             });

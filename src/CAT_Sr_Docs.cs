@@ -36,9 +36,9 @@ namespace CysaDex
         /// </summary>
         public void addResumoIva(double Incidencia, double ValorIva, string TaxType, string TaxCountryRegion, double TaxPercentage, string TaxExemptionReason, string OrderReferences)
         {
-            TaxType = txt(TaxType);
-            TaxCountryRegion = txt(TaxCountryRegion);
-            TaxExemptionReason = txt(TaxExemptionReason);
+            TaxType = texto(TaxType);
+            TaxCountryRegion = texto(TaxCountryRegion);
+            TaxExemptionReason = texto(TaxExemptionReason);
             cResumoIva_Sr linha = mResumoIva.Find(r => r.TaxType == TaxType && r.TaxCountryRegion == TaxCountryRegion
                 && r.TaxPercentage == Convert.ToDecimal(TaxPercentage) && r.TaxExemptionReason == TaxExemptionReason);
             if (linha == null)
@@ -64,10 +64,10 @@ namespace CysaDex
         // Número da fatura formado por TipoMov, o ano de DataDoc e NumDoc ("FT 2024/15").
         public CAtReturn_Sr RegisterInvoice(bool Testes, string ClientCertSN, string ATCertSN, string UtilizadorApp, string PasswordServico, string InvoiceStatus, string TipoDocSaft, string TipoMov, string NumDoc, string DataDoc, string NifEmitente, string NifConsumidor, double TotalDoc, string PaisConsumidor, string CAE)
         {
-            string ano = txt(DataDoc);
+            string ano = texto(DataDoc);
             ano = ano.Length > 4 ? ano.Substring(0, 4) : ano;
             return RegisterInvoice_new(Testes, ClientCertSN, ATCertSN, UtilizadorApp, PasswordServico, InvoiceStatus, TipoDocSaft,
-                string.Format("{0} {1}/{2}", txt(TipoMov), ano, txt(NumDoc)),
+                string.Format("{0} {1}/{2}", texto(TipoMov), ano, texto(NumDoc)),
                 DataDoc, NifEmitente, NifConsumidor, TotalDoc, PaisConsumidor, CAE);
         }
 
@@ -82,8 +82,8 @@ namespace CysaDex
             try
             {
                 srFaturas.RegisterInvoiceType request = new srFaturas.RegisterInvoiceType();
-                request.TaxRegistrationNumber = txt(NifEmitente);
-                request.InvoiceNo = txt(NumDocAT);
+                request.TaxRegistrationNumber = texto(NifEmitente);
+                request.InvoiceNo = texto(NumDocAT);
                 request.InvoiceDate = data(DataDoc);
                 request.InvoiceType = (srFaturas.InvoiceType)Enum.Parse(typeof(srFaturas.InvoiceType), maiusculas(TipoDocSaft));
                 request.InvoiceStatus = maiusculas(InvoiceStatus) == "A" ? srFaturas.InvoiceStatus.A : srFaturas.InvoiceStatus.N;
@@ -91,12 +91,12 @@ namespace CysaDex
                 request.EACCode = opcional(CAE);
                 if (maiusculas(PaisConsumidor) == "PT")
                 {
-                    request.Item = txt(NifConsumidor);
+                    request.Item = texto(NifConsumidor);
                 }
                 else
                 {
                     srFaturas.InternationalCustomerTaxID estrangeiro = new srFaturas.InternationalCustomerTaxID();
-                    estrangeiro.TaxIDNumber = txt(NifConsumidor);
+                    estrangeiro.TaxIDNumber = texto(NifConsumidor);
                     estrangeiro.TaxIDCountry = maiusculas(PaisConsumidor);
                     request.Item = estrangeiro;
                 }
@@ -152,14 +152,14 @@ namespace CysaDex
         public int ResIVA_2022_Add(string iIvaTabela, double iIncidencia, double iValorIva, string iTaxType, string iTaxCountryRegion, string iTaxCode, double iTaxPercentage, string iTaxExemptionReason, string iDebitCreditIndicator, string iTaxPointDate, double iRecibo_DescontoPP)
         {
             DocsResumoIva nova = new DocsResumoIva();
-            nova.IvaTabela = txt(iIvaTabela);
-            nova.TaxType = txt(iTaxType);
-            nova.TaxCountryRegion = txt(iTaxCountryRegion);
-            nova.TaxCode = txt(iTaxCode);
+            nova.IvaTabela = texto(iIvaTabela);
+            nova.TaxType = texto(iTaxType);
+            nova.TaxCountryRegion = texto(iTaxCountryRegion);
+            nova.TaxCode = texto(iTaxCode);
             nova.TaxPercentage = iTaxPercentage;
-            nova.TaxExemptionReason = txt(iTaxExemptionReason);
+            nova.TaxExemptionReason = texto(iTaxExemptionReason);
             nova.DebitCreditIndicator = maiusculas(iDebitCreditIndicator);
-            nova.TaxPointDate = txt(iTaxPointDate);
+            nova.TaxPointDate = texto(iTaxPointDate);
             int pos = mResIva2022.FindIndex(r => r.TaxType == nova.TaxType && r.TaxCountryRegion == nova.TaxCountryRegion && r.TaxCode == nova.TaxCode
                 && r.TaxPercentage == nova.TaxPercentage && r.TaxExemptionReason == nova.TaxExemptionReason
                 && r.DebitCreditIndicator == nova.DebitCreditIndicator && r.TaxPointDate == nova.TaxPointDate);
@@ -207,7 +207,7 @@ namespace CysaDex
                 InvoiceDataType doc = new InvoiceDataType();
                 cabecalhoDoc(doc, NumDocAT, ATCUD, DataDoc, TipoDocAT, AutoFact, NifTerceiro, PaisTerceiro);
                 doc.DocumentStatus = estadoDoc(EstadoDoc, DataEstadoDoc);
-                doc.HashCharacters = txt(HashNotaCert);
+                doc.HashCharacters = texto(HashNotaCert);
                 doc.CashVATSchemeIndicator = IVACaixa;
                 doc.PaperLessIndicator = DocSemPapel;
                 doc.EACCode = opcional(CAE);
@@ -256,7 +256,7 @@ namespace CysaDex
                 if (WithholdingTax_Amount != 0)
                 {
                     WithholdingTax retencao = new WithholdingTax();
-                    retencao.WithholdingTaxType = txt(WithholdingTax_TipoRetencao);
+                    retencao.WithholdingTaxType = texto(WithholdingTax_TipoRetencao);
                     retencao.WithholdingTaxAmount = valor(WithholdingTax_Amount);
                     doc.WithholdingTax = new WithholdingTax[] { retencao };
                 }
@@ -290,8 +290,8 @@ namespace CysaDex
             return enviarFatCore(Testes, ClientCertSN, ATCertSN, NifEmitente, UserEmitente, PwdEmitente, ws =>
             {
                 DeleteInvoiceType request = new DeleteInvoiceType();
-                request.TaxRegistrationNumber = txt(NifEmitente);
-                request.Reason = txt(MotivoAnulacao);
+                request.TaxRegistrationNumber = texto(NifEmitente);
+                request.Reason = texto(MotivoAnulacao);
                 if (opcional(Todos_DataIni) != null)
                 {
                     request.DateRange = new DateRangeType();
@@ -320,9 +320,9 @@ namespace CysaDex
                 refs.Add(o);
             }
             linha.OrderReferences = refs.Count > 0 ? refs.ToArray() : null;
-            linha.ProductDescription = txt(DescProduto);
+            linha.ProductDescription = texto(DescProduto);
             linha.Quantity = Convert.ToDecimal(Quantidade);
-            linha.UnitOfMeasure = txt(Unidade);
+            linha.UnitOfMeasure = texto(Unidade);
             linha.UnitPrice = Convert.ToDecimal(Preco);
             mLinhasTransp.Add(linha);
         }
@@ -338,11 +338,11 @@ namespace CysaDex
             try
             {
                 StockMovement request = new StockMovement();
-                request.TaxRegistrationNumber = txt(EmiContrib);
-                request.CompanyName = txt(EmiNome);
+                request.TaxRegistrationNumber = texto(EmiContrib);
+                request.CompanyName = texto(EmiNome);
                 request.CompanyAddress = morada(EmiMorada, EmiLocalidade, EmiCodPostal, EmiPais);
-                request.DocumentNumber = txt(NumDocAT);
-                request.ATCUD = txt(ATCUD);
+                request.DocumentNumber = texto(NumDocAT);
+                request.ATCUD = texto(ATCUD);
                 request.ATDocCodeID = opcional(ATDocCodeID);
                 request.MovementStatus = (MovementStatus)Enum.Parse(typeof(MovementStatus), opcional(DocStatus) == null ? "N" : maiusculas(DocStatus));
                 request.MovementDate = data(DocData);
@@ -417,21 +417,21 @@ namespace CysaDex
         // Emitente, estabelecimento, certificado do programa e versão do SAF-T, comuns aos pedidos fatcorews.
         private static void pedidoDoc(DocumentRequestType request, string NifEmitente, string Estabelecimento, string NumCertSoftAT, string VersaoSaft)
         {
-            request.TaxRegistrationNumber = txt(NifEmitente);
+            request.TaxRegistrationNumber = texto(NifEmitente);
             request.TaxEntity = opcional(Estabelecimento) ?? "Global";
-            request.SoftwareCertificateNumber = txt(NumCertSoftAT);
+            request.SoftwareCertificateNumber = texto(NumCertSoftAT);
             request.AuditFileVersion = opcional(VersaoSaft);
         }
 
         // Identificação do documento: número, ATCUD, data, tipo, autofaturação e adquirente (PT quando sem país).
         private static void cabecalhoDoc(InvoiceHeaderType doc, string NumDocAT, string ATCUD, string DataDoc, string TipoDocAT, int AutoFact, string NifTerceiro, string PaisTerceiro)
         {
-            doc.InvoiceNo = txt(NumDocAT);
-            doc.ATCUD = txt(ATCUD);
+            doc.InvoiceNo = texto(NumDocAT);
+            doc.ATCUD = texto(ATCUD);
             doc.InvoiceDate = data(DataDoc);
             doc.InvoiceType = maiusculas(TipoDocAT);
             doc.SelfBillingIndicator = AutoFact;
-            doc.CustomerTaxID = txt(NifTerceiro);
+            doc.CustomerTaxID = texto(NifTerceiro);
             doc.CustomerTaxIDCountry = opcional(PaisTerceiro) == null ? "PT" : maiusculas(PaisTerceiro);
         }
 
@@ -461,24 +461,19 @@ namespace CysaDex
         // Utilizador do cabeçalho: "NIF/subutilizador", ou só o NIF sem subutilizador.
         private static string utilizador(string Nif, string Subutilizador)
         {
-            return opcional(Subutilizador) == null ? txt(Nif) : utilizadorSeries(Nif, Subutilizador);
+            return opcional(Subutilizador) == null ? texto(Nif) : utilizadorSeries(Nif, Subutilizador);
         }
 
         // Data e hora (ano-mês-dia, com a hora separada por 'T' ou espaço).
         private static DateTime dataHora(string value)
         {
-            return DateTime.Parse(txt(value), CultureInfo.InvariantCulture, DateTimeStyles.None);
+            return DateTime.Parse(texto(value), CultureInfo.InvariantCulture, DateTimeStyles.None);
         }
 
-        // Texto do parâmetro sem espaços nas pontas ("" quando null), e em maiúsculas.
-        private static string txt(string value)
-        {
-            return MainMod.checkStringParameter(value);
-        }
-
+        // Texto do parâmetro em maiúsculas.
         private static string maiusculas(string value)
         {
-            return txt(value).ToUpperInvariant();
+            return texto(value).ToUpperInvariant();
         }
 
         private static decimal valor(double value)
@@ -490,7 +485,7 @@ namespace CysaDex
         private static string[] separar(string value)
         {
             List<string> partes = new List<string>();
-            foreach (string p in txt(value).Split(';'))
+            foreach (string p in texto(value).Split(';'))
             {
                 if (p.Trim().Length > 0)
                 {

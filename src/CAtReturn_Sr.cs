@@ -77,7 +77,7 @@ namespace CysaDex
     }
 
     [ComVisible(true)]
-    [ClassInterface(ClassInterfaceType.None)]
+    [ClassInterface(ClassInterfaceType.AutoDispatch)]
     [Guid("FCB214B6-254E-4677-98CB-B3868ECBA654")]
     public class CATReturn_InfoSeries
     {
@@ -232,7 +232,7 @@ namespace CysaDex
     }
 
     [ComVisible(true)]
-    [ClassInterface(ClassInterfaceType.None)]
+    [ClassInterface(ClassInterfaceType.AutoDispatch)]
     [Guid("071B494A-648D-4984-AF4C-C855BFB90836")]
     public class CATReturn_InfoAcordos
     {
@@ -307,7 +307,7 @@ namespace CysaDex
     /// de transporte (ATDocCodeID) e os envelopes.
     /// </summary>
     [ComVisible(true)]
-    [ClassInterface(ClassInterfaceType.None)]
+    [ClassInterface(ClassInterfaceType.AutoDispatch)]
     [Guid("167203C1-31BF-4DF4-8524-10D9B2E4921F")]
     public class cDadosTransp_Ret
     {

@@ -32,6 +32,12 @@ namespace ATWebServices
 			return SecurityElement.Escape(Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture) ?? "");
 		}
 
+		// A decimal as XML writes it; empty or missing is 0
+		public static decimal Dec(string value)
+		{
+			return string.IsNullOrEmpty(value) ? 0 : decimal.Parse(value, System.Globalization.CultureInfo.InvariantCulture);
+		}
+
 		// Raises a SOAP fault (HTTP 500)
 		public static SoapFaultException Fault(string faultString, string faultCode = "soap:Server", string detailXml = null)
 		{

@@ -161,11 +161,6 @@ namespace ATWebServices
 			return null;
 		}
 
-		private static decimal Dec(string value)
-		{
-			return string.IsNullOrEmpty(value) ? 0 : decimal.Parse(value, CultureInfo.InvariantCulture);
-		}
-
 		private static string Resposta(string op, int code, string message)
 		{
 			return "<d:" + op + "Response xmlns:d=\"" + Ns + "\"><ReturnCode>" + code + "</ReturnCode><ReturnMessage>"

@@ -68,11 +68,6 @@ namespace ATWebServices
 			return Resposta(0, "Fatura " + f.Numero + " registada com sucesso.");
 		}
 
-		private static decimal Dec(string value)
-		{
-			return string.IsNullOrEmpty(value) ? 0 : decimal.Parse(value, CultureInfo.InvariantCulture);
-		}
-
 		private static string Resposta(int code, string message)
 		{
 			return "<f:RegisterInvoiceResponseElem xmlns:f=\"" + Ns + "\"><ReturnCode>" + code + "</ReturnCode><ReturnMessage>"

@@ -315,10 +315,5 @@ namespace ATWebServices
 		{
 			return d.ToString("0.00", CultureInfo.InvariantCulture);
 		}
-
-		static decimal Dec(string s)
-		{
-			return string.IsNullOrEmpty(s) ? 0 : decimal.Parse(s, CultureInfo.InvariantCulture);
-		}
 	}
 }

@@ -252,7 +252,9 @@ namespace CysaDex
 				}
 				else
 				{
-					bool useSPA = true;
+					// Without a taxpayer user name (the accountant asks alone) only the accountant
+					// block is sent.
+					bool useSPA = mUserName.Length > 0;
 					bool useTOC = false;
 					bool useActorComplete = true;
 					
@@ -279,7 +281,7 @@ namespace CysaDex
 					}
 				}
 				
-				// Stores only the first Security block, the taxpayer one in version 2.
+				// Stores only the first Security block, the taxpayer one in version 2 when it is sent.
 				MainMod.LastAuthHeader = (XmlElement)envelope.Header.FirstChild;
 				
 				if (mLogFileName.Trim().Length > 0)

@@ -33,8 +33,7 @@ namespace CysaDex
         #region Propriedades
 
         /// <summary>
-        /// This value is in milliseconds, 120000 = 120 s. Nothing in this class applies it to the
-        /// service proxies.
+        /// This value is in milliseconds, 120000 = 120 s, and is given to every service proxy.
         /// </summary>
         private int mTimeout = 120000; // 2 minutos por default
 
@@ -161,6 +160,7 @@ namespace CysaDex
                 mod22DecSrv.ClientCertificates.Add(cert_in_elsifws);
 
                 mod22DecSrv.Url = url_HTTPS;
+                mod22DecSrv.Timeout = mTimeout;
 
                 //preencho -> envio
                 try
@@ -328,6 +328,7 @@ namespace CysaDex
                 iesDecSrv.ClientCertificates.Add(cert_in_elsifws);
 
                 iesDecSrv.Url = url_HTTPS;
+                iesDecSrv.Timeout = mTimeout;
 
                 //preencho -> envio
                 try
@@ -558,6 +559,7 @@ namespace CysaDex
                 ivaDecSrv.ClientCertificates.Add(cert_in_elsifws);
 
                 ivaDecSrv.Url = url_HTTPS;
+                ivaDecSrv.Timeout = mTimeout;
 
                 //preencho -> envio
                 try
@@ -773,6 +775,7 @@ namespace CysaDex
                 ivaGlblDecSrv.ClientCertificates.Add(cert_in_elsifws);
 
                 ivaGlblDecSrv.Url = url_HTTPS;
+                ivaGlblDecSrv.Timeout = mTimeout;
 
                 try
                 {

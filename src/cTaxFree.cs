@@ -475,16 +475,16 @@ namespace CysaDex
                 else
                 {
                     InvoiceIdentifiersType inInvIFunc = new InvoiceIdentifiersType();
-                    // When there is no ATCUD, a HashTerm longer than 21 characters is reduced to
-                    // the characters at positions 0, 10, 21 and 30. For example, a 40-character
+                    // When there is no ATCUD, a HashTerm longer than 30 characters is reduced to
+                    // the characters at positions 0, 10, 20 and 30. For example, a 40-character
                     // hash yields a 4-character termination. Shorter values are sent exactly as
                     // given.
-                    if (fac.HashTerm.Trim().Length > 21)
+                    if (fac.HashTerm.Trim().Length > 30)
                     {
                         StringBuilder inTerm = new StringBuilder();
                         inTerm.Append(fac.HashTerm.Substring(0, 1));
                         inTerm.Append(fac.HashTerm.Substring(10, 1));
-                        inTerm.Append(fac.HashTerm.Substring(21, 1));
+                        inTerm.Append(fac.HashTerm.Substring(20, 1));
                         inTerm.Append(fac.HashTerm.Substring(30, 1));
                         inInvIFunc.HashTermination = inTerm.ToString();
                     }
@@ -498,10 +498,7 @@ namespace CysaDex
 
                 inFac.InvoiceType1 = fac.SAFT_TipoDoc;
                 inFac.InvoiceDate = dateTimeFromVBString(fac.Data, true, false);
-                // The communication's guarantee total is subtracted from every invoice's total,
-                // not shared between them. For example, Doc_Total 500 and Reembolso_TotalGarantia
-                // 20 give a GrossTotal of 480 on each invoice.
-                inFac.GrossTotal = (decimal)fac.Doc_Total - (decimal)Reembolso_TotalGarantia;
+                inFac.GrossTotal = (decimal)fac.Doc_Total;
 
                 List<CalculatedTaxType> inCalcTaxes = new List<CalculatedTaxType>();
                 // Only VAT slots with a rate above zero are sent, in slot order 1 to 4. A
@@ -806,12 +803,12 @@ namespace CysaDex
                 else
                 {
                     InvoiceIdentifiersType inInvIFunc = new InvoiceIdentifiersType();
-                    if (fac.HashTerm.Length > 21)
+                    if (fac.HashTerm.Length > 30)
                     {
                         StringBuilder inTerm = new StringBuilder();
                         inTerm.Append(fac.HashTerm.Substring(0,1));
                         inTerm.Append(fac.HashTerm.Substring(10, 1));
-                        inTerm.Append(fac.HashTerm.Substring(21, 1));
+                        inTerm.Append(fac.HashTerm.Substring(20, 1));
                         inTerm.Append(fac.HashTerm.Substring(30, 1));
                         inInvIFunc.HashTermination = inTerm.ToString();
                     } else
@@ -824,7 +821,7 @@ namespace CysaDex
 
                 inFac.InvoiceType1 = fac.SAFT_TipoDoc;
                 inFac.InvoiceDate = dateTimeFromVBString(fac.Data, true, false);
-                inFac.GrossTotal = (decimal)fac.Doc_Total - (decimal)Reembolso_TotalGarantia;
+                inFac.GrossTotal = (decimal)fac.Doc_Total;
 
                 List<CalculatedTaxType> inCalcTaxes = new List<CalculatedTaxType>();
                 if (fac.Iva1_Taxa > 0)
@@ -1143,6 +1140,7 @@ namespace CysaDex
                     }
 
                     ret.Reembolso_TotalGarantia = (double)outDet.Refund.GuaranteeTotal;
+                    ret.Reembolso_IvaLiquidado = (double)outDet.Refund.CalculatedTaxTotal;
                     ret.Reembolso_Intermediario_NIF = outDet.Refund.RefundCompanyTaxRegistrationNumber;
                     // The authorization is returned as the enum name from the service, not as a
                     // flag.

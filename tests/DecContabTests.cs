@@ -1,5 +1,8 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Xml;
 using ATWebServices;
 using Xunit;
@@ -29,9 +32,9 @@ namespace CysaDex.Tests
 
         private cDecContabSubmitResult Envia(decContabTipoDec tipo, decContabTipoOp op, string fich, string versao, string toc = "",
             bool plenos = false, string pwd = "testes1", string id = "", double pagar = 0, double anterior = 0, bool aceita = false,
-            string atSN = null, string clienteSN = null)
+            string atSN = null, string clienteSN = null, cDecContabSubmit dc = null)
         {
-            return new cDecContabSubmit().SubmitDeclaracao(true, tipo, op, atSN ?? mAT.AtCertSN, clienteSN ?? mAT.ClientCertSN, "599999993/1", pwd,
+            return (dc ?? new cDecContabSubmit()).SubmitDeclaracao(true, tipo, op, atSN ?? mAT.AtCertSN, clienteSN ?? mAT.ClientCertSN, "599999993/1", pwd,
                 toc, toc == "" ? "" : "toc12345", plenos, fich, versao, aceita, id, pagar, anterior, Path.GetDirectoryName(fich), "DUC");
         }
 
@@ -129,6 +132,32 @@ namespace CysaDex.Tests
             Assert.Equal(-10002, r.BaseErrorCode);
             Assert.Equal(-10002, r.ResultCode);
             Assert.Contains("Autentica", r.BaseErrorDesc);
+        }
+
+        [Fact]
+        public void SendTimeOut_ServidorQueNaoResponde_AcabaComErroDeRede()
+        {
+            TcpListener mudo = new TcpListener(IPAddress.Loopback, 0);
+            mudo.Start();
+            mudo.AcceptTcpClientAsync();
+            IWebProxy antes = WebRequest.DefaultWebProxy;
+            try
+            {
+                WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)mudo.LocalEndpoint).Port);
+                cDecContabSubmit dc = new cDecContabSubmit();
+                dc.SendTimeOut = 2;
+                Stopwatch relogio = Stopwatch.StartNew();
+                cDecContabSubmitResult r = Envia(decContabTipoDec.decIES, decContabTipoOp.opValida, Ficheiro("IES", "2023", ""), "2023", dc: dc);
+
+                Assert.True(relogio.Elapsed < TimeSpan.FromSeconds(30), relogio.Elapsed.ToString());
+                Assert.Equal(-10003, r.ResultCode);
+                Assert.Contains("timed out", r.ResultMessage);
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = antes;
+                mudo.Stop();
+            }
         }
 
         [Fact]

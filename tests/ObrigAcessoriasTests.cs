@@ -101,6 +101,20 @@ namespace CysaDex.Tests
         }
 
         [Fact]
+        public void ConsultarDeclaracoes_SoOTOC_ListaAsQueEntregou()
+        {
+            string id = Submete(obrigAcessoriasTipoDec.obrigM25, "<M25/>", "2037", "", toc: "123456789", tocPwd: "toc12345").SubmeteID;
+            Func<string, cObrigAcessoriasResult> soToc = pwd => mOA.ConsultarDeclaracoes(true, mAT.ClientCertSN, mAT.AtCertSN, "", "", "123456789", pwd, false,
+                obrigAcessoriasTipoDec.obrigM25, obrigAcessorasSitDec.obrigTodasSit, "2037", "", "599999993");
+
+            cObrigAcessoriasResult rs = soToc("toc12345");
+            Assert.Equal(0, rs.Codigo);
+            Assert.Equal(1, rs.getDeclaracoesCount());
+            Assert.Equal(id, rs.getDeclaracoes(0).IdDeclaracao);
+            Assert.Equal(-10000, soToc("errada").Codigo);
+        }
+
+        [Fact]
         public void ObterComprovativo_GravaOPdfNumFicheiroTemporario()
         {
             string id = Submete(obrigAcessoriasTipoDec.obrigM25, "<M25/>", "2033", "").SubmeteID;

@@ -59,7 +59,7 @@ namespace CysaDex.Tests
         {
             cTaxFree tf = Novo();
             tf.FacturasComunicar_AppendFactura(Fatura(true));
-            tf.FacturasComunicar_AppendFactura(Fatura(false, new string('a', 10) + "b" + new string('c', 10) + "d" + new string('e', 8) + "f" + new string('g', 9)));
+            tf.FacturasComunicar_AppendFactura(Fatura(false, new string('a', 10) + "b" + new string('c', 9) + "d" + new string('e', 9) + "f" + new string('g', 9)));
             ret = Submete(tf, doc, intermediario);
             return tf;
         }
@@ -82,8 +82,8 @@ namespace CysaDex.Tests
             Assert.Equal(DateTime.Today, ret.RetDatetime.Date);
             TaxFreeService.Comunicacao c = mAT.Service<TaxFreeService>().Comunicacoes.Single(x => x.Code == ret.Submit_TaxFreeCommCode);
             Assert.Equal(2, c.Faturas.Count);
-            // O total garantido é descontado do total de cada fatura
-            Assert.Equal("180.5", c.Comm.SelectSingleNode("Invoices/InvoicesList/Invoice/GrossTotal").InnerText);
+            // Cada fatura leva o seu total; a garantia só vai uma vez, no reembolso
+            Assert.Equal("184.5", c.Comm.SelectSingleNode("Invoices/InvoicesList/Invoice/GrossTotal").InnerText);
         }
 
         [Fact]
@@ -129,12 +129,13 @@ namespace CysaDex.Tests
             Assert.Equal("P300", q.Cli_DocId_Numero);
             Assert.Equal("1980-05-17", q.Cli_DataNasce);
             Assert.Equal(4, q.Reembolso_TotalGarantia);
+            Assert.Equal(26, q.Reembolso_IvaLiquidado);
             Assert.Equal(Intermediario, q.Reembolso_Intermediario_NIF);
             Assert.Equal(2, q.Fact_NumFac);
             TaxFreeFactura f = q.Fact_GetFactura(0);
             Assert.StartsWith("JJTF", f.ATCud);
             Assert.Equal(Hoje, f.Data);
-            Assert.Equal(180.5, f.Doc_Total);
+            Assert.Equal(184.5, f.Doc_Total);
             // As taxas voltam pela posição: a do slot 3 chega no slot 2
             Assert.Equal(23, f.Iva1_Taxa);
             Assert.Equal(6, f.Iva2_Taxa);
@@ -157,11 +158,12 @@ namespace CysaDex.Tests
         {
             ComDuasFaturas("P400", out TaxFreeReturn sub);
             TaxFreeQueryReturn q = Novo().TaxFreeComQuery(true, Nif, "1", "testes1", sub.Submit_TaxFreeCommCode);
-            // posições 0, 10, 21 e 30 do hash
+            // posições 0, 10, 20 e 30 do hash
             Assert.Equal("abdf", q.Fact_GetFactura(1).HashTerm);
 
             cTaxFree tf = Novo();
-            tf.FacturasComunicar_AppendFactura(Fatura(false, "abcdefghij"));
+            // um hash de 22 a 30 caracteres não chega à posição 30: vai tal como é
+            tf.FacturasComunicar_AppendFactura(Fatura(false, new string('h', 25)));
             TaxFreeReturn curto = Submete(tf, "P401");
             Assert.False(curto.RetOk);
             Assert.Equal("4003", curto.RetCode);

@@ -14,7 +14,7 @@ namespace CysaDex
 		public static System.Security.Cryptography.PaddingMode PaddMode = System.Security.Cryptography.PaddingMode.PKCS7;
 		public static System.Security.Cryptography.CipherMode CifMode = System.Security.Cryptography.CipherMode.ECB;
 
-		// Generates an AES key, and an IV when IV is null
+		// Generates an AES key, and an IV when IV is null; otherwise the IV is all zeros
 		public static bool GetKeys(ref byte[] Key, ref byte[] IV)
 		{
 
@@ -35,7 +35,7 @@ namespace CysaDex
 				}
 				else
 				{
-					IV = new byte[0];
+					IV = new byte[myRijndael.BlockSize / 8];
 					IV[0] = 0;
 
 					myRijndael.IV = IV;
@@ -495,7 +495,7 @@ namespace CysaDex
 			// Invoice identification
 			request.InvoiceNo = numDocAT;
 			request.InvoiceDate = new DateTime(int.Parse(DataDoc.Substring(0, 4)), int.Parse(DataDoc.Substring(5, 2)), int.Parse(DataDoc.Substring(8, 2)));
-			request.InvoiceStatus = CysaDex.srFaturas.InvoiceStatus.N;
+			request.InvoiceStatus = InvoiceStatus == "A" ? CysaDex.srFaturas.InvoiceStatus.A : CysaDex.srFaturas.InvoiceStatus.N;
 			request.InvoiceStatusSpecified = true;
 			request.TaxRegistrationNumber = NifEmitente;
 

@@ -33,7 +33,8 @@ namespace CysaDex
         #region Propriedades
 
         /// <summary>
-        /// This value is in milliseconds, 120000 = 120 s, and is given to every service proxy.
+        /// This value is in milliseconds, 120000 = 120 s, and is given to every service proxy. The
+        /// property reads and writes it in seconds.
         /// </summary>
         private int mTimeout = 120000; // 2 minutos por default
 
@@ -41,15 +42,12 @@ namespace CysaDex
         {
             get
             {
-                return mTimeout;
+                return mTimeout / 1000;
             }
 
             set
             {
-                // The setter takes seconds but stores milliseconds, so the getter returns a value
-                // 1000 times larger than the one assigned. For example, assigning 60 makes the
-                // getter return 60000. Callers must never feed the getter's result back into the
-                // setter.
+                // The setter takes seconds and stores milliseconds.
                 mTimeout = value * 1000;
             }
         }
@@ -266,8 +264,8 @@ namespace CysaDex
                 }
                 catch (Exception ex)
                 {
-                    // A failed cast to SoapException throws into the empty catch below. Non-SOAP
-                    // failures such as network errors then leave BaseErrorCode unset.
+                    // A failed cast to SoapException throws into the catch below, which gives
+                    // non-SOAP failures such as network errors -10003.
                     try
                     {
                         // "forçar" codificação de retorno
@@ -297,7 +295,13 @@ namespace CysaDex
                             returnObj.ResultMessage = NodoErro.InnerText;
                         }
                     }
-                    catch { }
+                    catch
+                    {
+                        returnObj.BaseErrorCode = -10003;
+                        returnObj.BaseErrorDesc = ex.Message;
+                        returnObj.ResultCode = -10003;
+                        returnObj.ResultMessage = ex.Message;
+                    }
                 }
             }
             // Declaração de IES
@@ -421,9 +425,8 @@ namespace CysaDex
                         SoapException ServiceEx = (SoapException)ex;
                         XmlNode NodoErro = ServiceEx.Detail;
                         returnObj.BaseErrorCode = -10002;
-                        // Detail.ToString() on an XmlNode gives the type name, not its text. If
-                        // Detail is null this throws, and the -10003 path below runs instead.
-                        returnObj.BaseErrorDesc = ServiceEx.Detail.ToString();
+                        // The detail's text, or the fault's message when it has no detail.
+                        returnObj.BaseErrorDesc = NodoErro != null ? NodoErro.InnerText : ServiceEx.Message;
                         returnObj.ResultCode = -10002;
                         returnObj.ResultMessage = ServiceEx.Message.ToString();
                     }
@@ -798,9 +801,8 @@ namespace CysaDex
                         submeterDMGIVARequest mod22Val = new submeterDMGIVARequest();
                         submeterDMGIVAResponse mod22ValResp;
 
-                        // The bytes are decoded from the Base64 made at the start, so they are
-                        // identical to the file read earlier.
-                        mod22Val.declaracao = Convert.FromBase64String(decBASE64);
+                        // The ZIP made above, with the file as it was read at the start.
+                        mod22Val.declaracao = Convert.FromBase64String(MSDecFile);
                         mod22Val.versaoDeclaracao = decFileVersion;
 
                         // enviar pedido para serviço de validação
@@ -854,10 +856,9 @@ namespace CysaDex
                         returnObj.ResultCode = mod22ValResp.codigo;
                         returnObj.ResultMessage = mod22ValResp.mensagem;
 
-                        // dadosSubmissao is dereferenced without a null check; a response without
-                        // it ends in the catch below.
-                        returnObj.SubmitEstado = mod22ValResp.dadosSubmissao.estado;
-                        if (mod22ValResp.dadosSubmissao.contribuinte != null)
+                        // A response without dadosSubmissao keeps the service's code and message.
+                        if (mod22ValResp.dadosSubmissao != null) { returnObj.SubmitEstado = mod22ValResp.dadosSubmissao.estado; }
+                        if (mod22ValResp.dadosSubmissao != null && mod22ValResp.dadosSubmissao.contribuinte != null)
                         {
                             for (int i = 0; i < mod22ValResp.dadosSubmissao.contribuinte.Length; i++)
                             {
@@ -868,8 +869,7 @@ namespace CysaDex
                 }
                 catch (Exception ex)
                 {
-                    // Non-SOAP exceptions are swallowed here, so the caller gets a result with no
-                    // error code set.
+                    // Non-SOAP exceptions get -10003 in the catch below.
                     try
                     {
                         // "forçar" codificação de retorno
@@ -899,6 +899,10 @@ namespace CysaDex
                     }
                     catch
                     {
+                        returnObj.BaseErrorCode = -10003;
+                        returnObj.BaseErrorDesc = ex.Message;
+                        returnObj.ResultCode = -10003;
+                        returnObj.ResultMessage = ex.Message;
                     }
                 }
             }

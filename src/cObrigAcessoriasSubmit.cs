@@ -257,6 +257,7 @@ namespace CysaDex
             // As in validation, file errors escape before the try block.
             req.declaracao = System.IO.File.ReadAllBytes(decFileName);
             req.versaoDeclaracao = this.mVersaoSubmissao;
+            req.aceitaAlertas = AceitaAlertas;
             // The Specified flag must be set or the serializer omits the value. Whitespace-only
             // input counts as blank.
             if (Ano.Trim().Length > 0)

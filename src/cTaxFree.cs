@@ -433,7 +433,19 @@ namespace CysaDex
             // A birth date that is not 10 characters long becomes DateTime.MinValue.
             inBuyer.BirthDate = dateTimeFromVBString(Cli_DataNasce, true, false);
 
-            inTaxFreeCom.Item = inBuyer;
+            // With the code of a previous communication of the same buyer, that communication and
+            // the buyer's document number are sent instead of the buyer.
+            if (TaxFree_CommCodeAnterior.Trim().Length > 0)
+            {
+                PreviousTaxFreeCommType inPrev = new PreviousTaxFreeCommType();
+                inPrev.TaxFreeCommCode = TaxFree_CommCodeAnterior;
+                inPrev.IdentityDocNumber = Cli_DocId_Numero;
+                inTaxFreeCom.Item = inPrev;
+            }
+            else
+            {
+                inTaxFreeCom.Item = inBuyer;
+            }
 
             inTaxFreeCom.Refund = new RefundType();
             // Amounts arrive as Double for COM callers and are converted to decimal for the
@@ -770,7 +782,19 @@ namespace CysaDex
             inBuyer.ResidenceCountryCode = Cli_PaisResidencia;
             inBuyer.BirthDate = dateTimeFromVBString(Cli_DataNasce, true, false);
 
-            inTaxFreeCom.Item = inBuyer;
+            // With the code of a previous communication of the same buyer, that communication and
+            // the buyer's document number are sent instead of the buyer.
+            if (TaxFree_CommCodeAnterior.Trim().Length > 0)
+            {
+                PreviousTaxFreeCommType inPrev = new PreviousTaxFreeCommType();
+                inPrev.TaxFreeCommCode = TaxFree_CommCodeAnterior;
+                inPrev.IdentityDocNumber = Cli_DocId_Numero;
+                inTaxFreeCom.Item = inPrev;
+            }
+            else
+            {
+                inTaxFreeCom.Item = inBuyer;
+            }
 
             inTaxFreeCom.Refund = new RefundType();
             inTaxFreeCom.Refund.GuaranteeTotal = (decimal)Reembolso_TotalGarantia;

@@ -146,12 +146,16 @@ namespace CysaDex.Tests
                 WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)mudo.LocalEndpoint).Port);
                 cDecContabSubmit dc = new cDecContabSubmit();
                 dc.SendTimeOut = 2;
+                Assert.Equal(2, dc.SendTimeOut);
                 Stopwatch relogio = Stopwatch.StartNew();
                 cDecContabSubmitResult r = Envia(decContabTipoDec.decIES, decContabTipoOp.opValida, Ficheiro("IES", "2023", ""), "2023", dc: dc);
 
                 Assert.True(relogio.Elapsed < TimeSpan.FromSeconds(30), relogio.Elapsed.ToString());
                 Assert.Equal(-10003, r.ResultCode);
                 Assert.Contains("timed out", r.ResultMessage);
+                // o Modelo 22 e a consulta da declaração mensal global também dão o erro de rede
+                Assert.Equal(-10003, Envia(decContabTipoDec.decModelo22, decContabTipoOp.opValida, Ficheiro("Modelo22", "23", ""), "23", dc: dc).BaseErrorCode);
+                Assert.Equal(-10003, Envia(decContabTipoDec.decGlobalIva, decContabTipoOp.opComprovativoEstado, Ficheiro("DMGIVA", "1", ""), "1", id: "1", dc: dc).BaseErrorCode);
             }
             finally
             {
@@ -268,7 +272,9 @@ namespace CysaDex.Tests
 
             Assert.Equal(0, Envia(decContabTipoDec.decGlobalIva, decContabTipoOp.opSubmete, f, "1").ResultCode);
             Assert.Equal("Substituída", Envia(decContabTipoDec.decGlobalIva, decContabTipoOp.opComprovativoEstado, f, "1", id: sub.SubmitDeclID).SubmitEstado);
-            Assert.Equal(-20, Envia(decContabTipoDec.decGlobalIva, decContabTipoOp.opComprovativoEstado, f, "1", id: "999").ResultCode);
+            cDecContabSubmitResult nunca = Envia(decContabTipoDec.decGlobalIva, decContabTipoOp.opComprovativoEstado, f, "1", id: "999");
+            Assert.Equal(-20, nunca.ResultCode);
+            Assert.Equal(0, nunca.BaseErrorCode);
             Assert.Equal(-4, Envia(decContabTipoDec.decGlobalIva, decContabTipoOp.opSubmete, f, "2").ResultCode);
         }
     }

@@ -13,13 +13,13 @@ namespace CysaDex.Tests
             mAT = at;
         }
 
-        private WSCAtReturn Regista(string numDoc, string password)
+        private WSCAtReturn Regista(string numDoc, string password, string estado = "N")
         {
             cFacturas fat = new cFacturas();
             fat.addResumoIva(100, 10, 20.7, "IVA", "PT", 23, "");
             fat.addResumoIva(50, 0, 3, "IVA", "PT", 6, "");
             fat.addResumoIva(10, 0, 2.3, "IVA", "PT", 23, "");
-            return fat.RegisterInvoice(true, mAT.ClientCertSN, mAT.AtCertSN, "1", password, "N", "FT", "FT", numDoc, "2026-12-01", "599999993", "999999990", 176, "PT");
+            return fat.RegisterInvoice(true, mAT.ClientCertSN, mAT.AtCertSN, "1", password, estado, "FT", "FT", numDoc, "2026-12-01", "599999993", "999999990", 176, "PT");
         }
 
         [Fact]
@@ -40,6 +40,9 @@ namespace CysaDex.Tests
 
             WSCAtReturn again = Regista("101", "testes1");
             Assert.Equal(-3, again.Code);
+
+            Assert.Equal(0, Regista("103", "testes1", "A").Code);
+            Assert.Equal("A", mAT.Service<FaturasService>().Faturas["599999993 FT 2026/103"].Estado);
         }
 
         [Fact]

@@ -25,9 +25,9 @@ namespace CysaDex.Tests
             return f;
         }
 
-        private cObrigAcessoriasResult Submete(obrigAcessoriasTipoDec tipo, string xml, string ano, string mes, string nif = "599999993/1", string pwd = "testes1", string toc = "", string tocPwd = "")
+        private cObrigAcessoriasResult Submete(obrigAcessoriasTipoDec tipo, string xml, string ano, string mes, string nif = "599999993/1", string pwd = "testes1", string toc = "", string tocPwd = "", bool aceita = true)
         {
-            return mOA.SubmeterDeclaracao(true, mAT.ClientCertSN, mAT.AtCertSN, nif, pwd, toc, tocPwd, false, tipo, Ficheiro(xml), true, ano, mes);
+            return mOA.SubmeterDeclaracao(true, mAT.ClientCertSN, mAT.AtCertSN, nif, pwd, toc, tocPwd, false, tipo, Ficheiro(xml), aceita, ano, mes);
         }
 
         private cObrigAcessoriasResult Consulta(obrigAcessoriasTipoDec tipo, obrigAcessorasSitDec sit, string ano, string mes, string toc = "", string filtro = "")
@@ -72,6 +72,13 @@ namespace CysaDex.Tests
             Assert.Equal((short)2031, d.Ano);
             Assert.Equal((short)5, d.Mes);
             Assert.Equal("3", d.Situacao);
+
+            // com alertas, só aceitando-os
+            int arquivadas = mAT.Service<ObrigAcessoriasService>().Declaracoes.Count;
+            cObrigAcessoriasResult semAceitar = Submete(obrigAcessoriasTipoDec.obrigDMR, "<DMR><obs/></DMR>", "2031", "6", aceita: false);
+            Assert.Equal(-6, semAceitar.Codigo);
+            Assert.Equal(arquivadas, mAT.Service<ObrigAcessoriasService>().Declaracoes.Count);
+            Assert.Equal(0, Submete(obrigAcessoriasTipoDec.obrigDMR, "<DMR><obs/></DMR>", "2031", "6").Codigo);
         }
 
         [Fact]

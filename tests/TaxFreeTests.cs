@@ -48,9 +48,9 @@ namespace CysaDex.Tests
             return fac;
         }
 
-        private TaxFreeReturn Submete(cTaxFree tf, string doc, string intermediario = "", string password = "testes1")
+        private TaxFreeReturn Submete(cTaxFree tf, string doc, string intermediario = "", string password = "testes1", string anterior = "")
         {
-            return tf.TaxFreeSubmission(true, Nif, "1", password, "ID-" + doc, "Loja Teste", "", "  John Smith ", taxFreeTipoDocumento.tfTipoDoc_PASSAPORTE,
+            return tf.TaxFreeSubmission(true, Nif, "1", password, "ID-" + doc, "Loja Teste", anterior, "  John Smith ", taxFreeTipoDocumento.tfTipoDoc_PASSAPORTE,
                 doc, "GB", "GB", "", "1980-05-17", 4, 26, intermediario);
         }
 
@@ -84,6 +84,15 @@ namespace CysaDex.Tests
             Assert.Equal(2, c.Faturas.Count);
             // Cada fatura leva o seu total; a garantia só vai uma vez, no reembolso
             Assert.Equal("184.5", c.Comm.SelectSingleNode("Invoices/InvoicesList/Invoice/GrossTotal").InnerText);
+
+            // outra comunicação do mesmo viajante indica a anterior em vez dele
+            cTaxFree tf = Novo();
+            tf.FacturasComunicar_AppendFactura(Fatura(true));
+            TaxFreeReturn seguinte = Submete(tf, "P100", anterior: ret.Submit_TaxFreeCommCode);
+            Assert.True(seguinte.RetOk, seguinte.RetDescription);
+            TaxFreeQueryReturn q = Novo().TaxFreeComQuery(true, Nif, "1", "testes1", seguinte.Submit_TaxFreeCommCode);
+            Assert.Equal(ret.Submit_TaxFreeCommCode, q.TaxFreeCommCodeAnterior);
+            Assert.Equal("P100", q.Cli_DocId_Numero);
         }
 
         [Fact]
@@ -208,6 +217,14 @@ namespace CysaDex.Tests
             Assert.Equal(taxFreeTipoDocumento.tfTipoDoc_OUTRO, q.Cli_DocId_Tipo);
             Assert.Equal("wxyz", q.Fact_GetFactura(0).HashTerm);
             Assert.Equal("4006", envia().RetCode);
+
+            tf.FacturasComunicar_Clear();
+            tf.FacturasComunicar_AppendFactura(Fatura(true));
+            string code2 = "PT.599.999.993.AAA.2.01";
+            TaxFreeReturn seguinte = tf.TaxFreeContingencySubmission(true, Nif, "1", "testes1", "Loja Teste", "ID-P601", code2, code2 + "*John Smith", code,
+                "John Smith", taxFreeTipoDocumento.tfTipoDoc_OUTRO, "P600", "GB", "GB", "", "1980-05-17", 4, 26, "");
+            Assert.True(seguinte.RetOk, seguinte.RetDescription);
+            Assert.Equal(code, Novo().TaxFreeComQuery(true, Nif, "1", "testes1", code2).TaxFreeCommCodeAnterior);
         }
 
         [Fact]

@@ -183,6 +183,8 @@ namespace CysaDex.srObrigAcessorias {
         
         private bool mesFieldSpecified;
         
+        private bool aceitaAlertasField;
+        
         public string modelo {
             get {
                 return this.modeloField;
@@ -246,6 +248,15 @@ namespace CysaDex.srObrigAcessorias {
             }
             set {
                 this.mesFieldSpecified = value;
+            }
+        }
+        
+        public bool aceitaAlertas {
+            get {
+                return this.aceitaAlertasField;
+            }
+            set {
+                this.aceitaAlertasField = value;
             }
         }
     }

@@ -1,5 +1,5 @@
 // Stand-in for AT's monthly global VAT return service (dmgiva/DeclaracaoMensalGlobalIVAWebService), which can't be
-// reached from here: files the declaration sent in the body as "Recebida"; the first state query processes it
+// reached from here: files the declaration sent zipped in the body as "Recebida"; the first state query processes it
 // ("Certa"); a later declaration of the same taxpayer and month replaces it ("Substituída").
 using System.Collections.Generic;
 using System.Linq;
@@ -26,7 +26,7 @@ namespace ATWebServices
 			if (req.Body.LocalName != "submeterDMGIVARequest")
 				throw Fault("Operação desconhecida: " + req.Body.LocalName, "soap:Client");
 			List<string[]> erros = new List<string[]>();
-			int codigo = Verifica(req, Base64(req.Text("declaracao")), req.Text("versaoDeclaracao"), erros, new List<string[]>(), out d, out msg);
+			int codigo = Verifica(req, Unzip(Base64(req.Text("declaracao"))), req.Text("versaoDeclaracao"), erros, new List<string[]>(), out d, out msg);
 			string dados = "";
 			if (codigo == 0)
 			{

@@ -4,8 +4,6 @@
 // payment document for the tax declared (-21 when the amounts do not add up to it).
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.IO.Compression;
 using System.Linq;
 using System.Text;
 
@@ -59,19 +57,7 @@ namespace ATWebServices
 		static byte[] Unzip(string texto)
 		{
 			byte[] b = Base64(texto);
-			b = b == null ? null : Base64(Encoding.UTF8.GetString(b));
-			if (b == null) return null;
-			try
-			{
-				using (ZipArchive zip = new ZipArchive(new MemoryStream(b)))
-				using (MemoryStream ms = new MemoryStream())
-				{
-					if (zip.Entries.Count != 1) return null;
-					using (Stream s = zip.Entries[0].Open()) s.CopyTo(ms);
-					return ms.ToArray();
-				}
-			}
-			catch (InvalidDataException) { return null; }
+			return Unzip(b == null ? null : Base64(Encoding.UTF8.GetString(b)));
 		}
 
 		string Comprovativo(ServiceRequest req)

@@ -9,6 +9,8 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Text;
 using System.Xml;
@@ -146,6 +148,23 @@ namespace ATWebServices
 		{
 			try { return texto == null ? null : Convert.FromBase64String(texto); }
 			catch (FormatException) { return null; }
+		}
+
+		// The one file inside a ZIP, or null
+		protected static byte[] Unzip(byte[] b)
+		{
+			if (b == null) return null;
+			try
+			{
+				using (ZipArchive zip = new ZipArchive(new MemoryStream(b)))
+				using (MemoryStream ms = new MemoryStream())
+				{
+					if (zip.Entries.Count != 1) return null;
+					using (Stream s = zip.Entries[0].Open()) s.CopyTo(ms);
+					return ms.ToArray();
+				}
+			}
+			catch (InvalidDataException) { return null; }
 		}
 	}
 }

@@ -1,6 +1,7 @@
 // Stand-in for AT's declarative-obligations service (oaatws/GestaoDeclarativaOAWebService, ports 718 and 418), which
-// can't be reached from here: checks the declaration file it receives, files it, lists what was filed and answers
-// the proof, payment reference and errors of a filed declaration from its memory of the run.
+// can't be reached from here: checks the declaration file it receives, files it (with alerts, only when aceitaAlertas
+// is sent, else -6), lists what was filed and answers the proof, payment reference and errors of a filed declaration
+// from its memory of the run.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -69,7 +70,12 @@ namespace ATWebServices
 				Lista(sb, "alertas", "temMaisAlertas", "alerta", v.Alertas);
 				codigo = v.Erros.Count > 0 ? -1 : 0;
 				msg = v.Erros.Count > 0 ? "A declaração tem " + v.Erros.Count + " erro(s)." : "Declaração sem erros.";
-				if (op == "submeterDeclaracao")
+				if (op == "submeterDeclaracao" && v.Alertas.Count > 0 && req.Text("aceitaAlertas") != "true")
+				{
+					codigo = -6;
+					msg = "A declaração tem " + v.Alertas.Count + " alerta(s): só é submetida aceitando-os. " + msg;
+				}
+				else if (op == "submeterDeclaracao")
 				{
 					Declaracao d = new Declaracao { Id = 100001 + Declaracoes.Count, Modelo = modelo, Nif = req.Nif, Toc = req.TocUser,
 						Testes = req.Testes, Data = DateTime.Now, Ficheiro = ficheiro, Verif = v, Situacao = codigo == 0 ? "3" : "4",

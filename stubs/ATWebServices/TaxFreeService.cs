@@ -1,6 +1,7 @@
 // Stand-in for AT's eTaxFree service (TaxFreeServiceImplService, test port 715 / production 415), which can't be
 // reached from here: registers tax-free communications in memory, gives each a code, time and QR content, and
-// searches, queries, certifies, annuls and answers refund queries from what was registered. Success codes are
+// searches, queries, certifies, annuls and answers refund queries from what was registered. A communication may name
+// a previous one of the same buyer (its code and the buyer's document number) instead of the buyer. Success codes are
 // the ones the library checks (2001 to 2007); a request that breaks a rule gets a 4xxx code and a message.
 using System;
 using System.Collections.Generic;
@@ -26,13 +27,13 @@ namespace ATWebServices
 			public DateTime EstadoData;
 		}
 
-		// One registered communication; Comm is the TaxFreeComm element as it was sent
+		// One registered communication; Comm is the TaxFreeComm element as it was sent, Buyer its buyer or the previous one's
 		public class Comunicacao
 		{
 			public string Code, Qr, Seller, Identifier, RefundCompany, DocType, DocNumber, DocCountry;
 			public bool Autoriza;
 			public DateTime Registo;
-			public XmlElement Comm;
+			public XmlElement Comm, Buyer;
 			public List<Fatura> Faturas = new List<Fatura>();
 		}
 
@@ -212,8 +213,16 @@ namespace ATWebServices
 		{
 			Comunicacao c = new Comunicacao { Comm = comm, Registo = DateTime.Now, Seller = Txt(Child(comm, "Seller"), "TaxRegistrationNumber"), Identifier = Txt(comm, "Identifier") };
 			if (c.Seller != nif) throw new Recusa("4001", "O vendedor não corresponde ao utilizador autenticado.");
-			XmlElement buyer = Child(comm, "Buyer"), refund = Child(comm, "Refund"), invoices = Child(comm, "Invoices");
+			XmlElement buyer = Child(comm, "Buyer"), prev = Child(comm, "PreviousTaxFreeComm"), refund = Child(comm, "Refund"), invoices = Child(comm, "Invoices");
+			if (prev != null)
+			{
+				Comunicacao p = Procura(Txt(prev, "TaxFreeCommCode"));
+				if (p.DocNumber != Txt(prev, "IdentityDocNumber"))
+					throw new Recusa("4003", "O documento do viajante não é o da comunicação " + p.Code + ".");
+				buyer = p.Buyer;
+			}
 			if (buyer == null || string.IsNullOrEmpty(Txt(buyer, "Name"))) throw new Recusa("4003", "A comunicação não identifica o adquirente.");
+			c.Buyer = buyer;
 			XmlElement doc = Child(buyer, "IdentityDoc");
 			c.DocType = Txt(doc, "Type");
 			c.DocNumber = Txt(doc, "Number");
@@ -266,7 +275,7 @@ namespace ATWebServices
 		// code*buyer*document*residence*NIF*invoices*guarantee*VAT*refundable*refund company
 		static string Qr(Comunicacao c)
 		{
-			XmlElement buyer = Child(c.Comm, "Buyer"), refund = Child(c.Comm, "Refund");
+			XmlElement buyer = c.Buyer, refund = Child(c.Comm, "Refund");
 			return string.Join("*", c.Code, Txt(buyer, "Name"), c.DocType + " " + c.DocNumber + " " + c.DocCountry, Txt(buyer, "ResidenceCountryCode"),
 				Txt(buyer, "TaxRegistrationNumber") ?? "0", c.Faturas.Count, Txt(refund, "GuaranteeTotal"), Txt(refund, "CalculatedTaxTotal"),
 				Dec(c.Faturas.Sum(f => f.Restituir)), c.RefundCompany ?? "0");

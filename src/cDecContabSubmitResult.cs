@@ -164,11 +164,10 @@ namespace CysaDex
 
         /// <summary>
         /// The index is zero-based and goes from 0 to ContribGetCount() - 1; any other value makes
-        /// the List indexer throw ArgumentOutOfRangeException. The cast is redundant because the
-        /// list is already typed.
+        /// the List indexer throw ArgumentOutOfRangeException.
         /// </summary>
         public cDecContabSubmitContrib ContribGetContrib(int contribIndex) {
-            return (cDecContabSubmitContrib) mContribs[contribIndex];
+            return mContribs[contribIndex];
         }
 
           // Informação relativa aos alertas e erros da declaração
@@ -190,7 +189,7 @@ namespace CysaDex
         /// ArgumentOutOfRangeException.
         /// </summary>
         public cDecContabSubmitAlertasErros AlertasGetAlert(int alertaIndex) {
-            return (cDecContabSubmitAlertasErros) mAlertas[alertaIndex];
+            return mAlertas[alertaIndex];
         }
 
           // ErrosTemMais - true se a quantidade de erros de validação lógica excedeu o limite de 100 erros (assim só vai estar disponível os 100 primeiros)
@@ -210,7 +209,7 @@ namespace CysaDex
         /// to ErrosGetCount() - 1.
         /// </summary>
         public cDecContabSubmitAlertasErros ErrosGetAlert(int alertaIndex) {
-            return (cDecContabSubmitAlertasErros) mErros[alertaIndex];
+            return mErros[alertaIndex];
         }
 
           // OutputFileName - caminho completo do ficheiro onde vai ser escrito o xml com o resultado do processamento

@@ -208,7 +208,7 @@ namespace CysaDex
     /// </summary>
     public cObrigAcessoriasErroAlert getErro(int index)
     {
-      return (cObrigAcessoriasErroAlert)mErros[index];
+      return mErros[index];
     }
 
   }

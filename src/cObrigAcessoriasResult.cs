@@ -95,7 +95,7 @@ namespace CysaDex
     /// </summary>
     public cObrigAcessoriasErroAlert getAlerta(int index)
     {
-      return (cObrigAcessoriasErroAlert)mAlertas[index];
+      return mAlertas[index];
     }
 
     public int getErrosCount()
@@ -105,7 +105,7 @@ namespace CysaDex
 
     public cObrigAcessoriasErroAlert getErro(int index)
     {
-      return (cObrigAcessoriasErroAlert)mErros[index];
+      return mErros[index];
     }
 
     public bool TemMaisErros
@@ -175,7 +175,7 @@ namespace CysaDex
     /// </summary>
     public cObrigAcessoriasConsultaDecl getDeclaracoes(int index)
     {
-      return (cObrigAcessoriasConsultaDecl)mDeclaracoes[index];
+      return mDeclaracoes[index];
     }
 
     public int getDeclaracoesCount()

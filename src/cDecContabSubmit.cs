@@ -283,9 +283,9 @@ namespace CysaDex
                         if (NodoErro == null)
                         {
                             returnObj.BaseErrorCode = -10002;
-                            returnObj.BaseErrorDesc = ServiceEx.Message.ToString();
+                            returnObj.BaseErrorDesc = ServiceEx.Message;
                             returnObj.ResultCode = -10002;
-                            returnObj.ResultMessage = ServiceEx.Message.ToString();
+                            returnObj.ResultMessage = ServiceEx.Message;
                         }
                         else
                         {
@@ -428,7 +428,7 @@ namespace CysaDex
                         // The detail's text, or the fault's message when it has no detail.
                         returnObj.BaseErrorDesc = NodoErro != null ? NodoErro.InnerText : ServiceEx.Message;
                         returnObj.ResultCode = -10002;
-                        returnObj.ResultMessage = ServiceEx.Message.ToString();
+                        returnObj.ResultMessage = ServiceEx.Message;
                     }
                     catch
                     {
@@ -586,8 +586,6 @@ namespace CysaDex
                         // receber resultado
                         returnObj.ResultCode = mod22ValResp.codigo;
                         returnObj.ResultMessage = mod22ValResp.mensagem;
-                        returnObj.ResultCode = mod22ValResp.codigo;
-                        returnObj.ResultMessage = mod22ValResp.mensagem;
 
                         DPIVA_ProcessaAlertas(mod22ValResp.alertas, ref returnObj);
                         DPIVA_ProcessaErros(mod22ValResp.erros, ref returnObj);
@@ -732,9 +730,9 @@ namespace CysaDex
                             else
                             {
                                 returnObj.BaseErrorCode = -10002;
-                                returnObj.BaseErrorDesc = ServiceEx.Message.ToString();
+                                returnObj.BaseErrorDesc = ServiceEx.Message;
                                 returnObj.ResultCode = -10002;
-                                returnObj.ResultMessage = ServiceEx.Message.ToString();
+                                returnObj.ResultMessage = ServiceEx.Message;
                             }
                         }
                     }
@@ -796,13 +794,12 @@ namespace CysaDex
                         decFileMS.Flush();
                         decFileMS.Close();
                         decFileMS.Dispose();
-                        string MSDecFile = Convert.ToBase64String(decFileMSBytes);
 
                         submeterDMGIVARequest mod22Val = new submeterDMGIVARequest();
                         submeterDMGIVAResponse mod22ValResp;
 
                         // The ZIP made above, with the file as it was read at the start.
-                        mod22Val.declaracao = Convert.FromBase64String(MSDecFile);
+                        mod22Val.declaracao = decFileMSBytes;
                         mod22Val.versaoDeclaracao = decFileVersion;
 
                         // enviar pedido para serviço de validação
@@ -818,8 +815,6 @@ namespace CysaDex
                         {
                             returnObj.SubmitDateTime = mod22ValResp.dadosSubmissao.data;
                             returnObj.SubmitDeclID = mod22ValResp.dadosSubmissao.idDeclaracao.ToString();
-                            returnObj.SubmitPeriodo = mod22ValResp.dadosSubmissao.ano.ToString();
-                            // This overwrites the year-only value above with "year/month".
                             returnObj.SubmitPeriodo = string.Format("{0}/{1}", mod22ValResp.dadosSubmissao.ano, mod22ValResp.dadosSubmissao.mes);
 
                             if (mod22ValResp.dadosSubmissao.contribuinte != null)
@@ -830,7 +825,6 @@ namespace CysaDex
                                 }
                             }
                             returnObj.SubmitEstado = mod22ValResp.dadosSubmissao.estado;
-                            returnObj.SubmitDeclID = mod22ValResp.dadosSubmissao.idDeclaracao.ToString();
                         }
 
                         if (mod22ValResp.dadosPagamento != null)
@@ -885,9 +879,9 @@ namespace CysaDex
                         if (NodoErro == null)
                         {
                             returnObj.BaseErrorCode = -10002;
-                            returnObj.BaseErrorDesc = ServiceEx.Message.ToString();
+                            returnObj.BaseErrorDesc = ServiceEx.Message;
                             returnObj.ResultCode = -10002;
-                            returnObj.ResultMessage = ServiceEx.Message.ToString();
+                            returnObj.ResultMessage = ServiceEx.Message;
                         }
                         else
                         {

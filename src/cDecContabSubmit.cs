@@ -87,7 +87,7 @@ namespace CysaDex
             cDecContabSubmitResult returnObj = new cDecContabSubmitResult();
 
             // validar os certificados do servidor segundo a politica do sistema
-            IgnoreBadCertificates();
+            SetServicePointManager();
             #endregion
 
             #region obter certificados
@@ -910,15 +910,15 @@ namespace CysaDex
         //******************************************************************************
         // ERROS CRIADOS POR Certificados INVÁLIDOS,..., POR NÃO PASSARAM NA POLÍTICA
         //******************************************************************************
-        #region IngnorarCertificadosInvalidos
-        private void IgnoreBadCertificates()
+        #region RejeitarCertificadosInvalidos
+        private void SetServicePointManager()
         {
             // Setting this replaces any callback already installed by the host process, and it is
             // set again on every SubmitDeclaracao call.
             ServicePointManager.ServerCertificateValidationCallback =
-                new RemoteCertificateValidationCallback(AcceptAllCertifications);
+                new RemoteCertificateValidationCallback(AcceptValidCertificates);
         }
-        private static bool AcceptAllCertifications(object sender, System.Security.Cryptography.X509Certificates.X509Certificate
+        private static bool AcceptValidCertificates(object sender, System.Security.Cryptography.X509Certificates.X509Certificate
             certification, System.Security.Cryptography.X509Certificates.X509Chain chain, System.Net.Security.SslPolicyErrors sslPolicyErrors)
         {
             // Rejects any server certificate with a TLS policy error and accepts only chains the

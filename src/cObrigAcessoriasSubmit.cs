@@ -55,13 +55,12 @@ namespace CysaDex
         {
             // Sets a process-wide callback, so it affects every HTTPS connection in the hosting
             // process, not only these calls. It is reassigned on each public call.
-            ServicePointManager.ServerCertificateValidationCallback = AcceptAllCertifications;
+            ServicePointManager.ServerCertificateValidationCallback = AcceptValidCertificates;
         }
         /// <summary>
-        /// Accepts the server certificate only when the platform reports no SSL policy errors,
-        /// whatever the method name suggests.
+        /// Accepts the server certificate only when the platform reports no SSL policy errors.
         /// </summary>
-        private static bool AcceptAllCertifications(object sender, X509Certificate certification, X509Chain chain, SslPolicyErrors sslPolicyErrors)
+        private static bool AcceptValidCertificates(object sender, X509Certificate certification, X509Chain chain, SslPolicyErrors sslPolicyErrors)
         {
             return sslPolicyErrors == SslPolicyErrors.None;
         }

@@ -18,14 +18,14 @@ namespace CysaDex
     public class ChangeSoapHeader : PolicyAssertion
     {   
         private X509Certificate2 mCert;
-        private string decFileName = "";
+        private string mDecFileName = "";
         private string mEnvelopeSent;
         private string mEnvelopeReceived;
 
         public string DecFileName
         {
-            get { return decFileName; }
-            set { decFileName = value; }
+            get { return mDecFileName; }
+            set { mDecFileName = value; }
         }
         
         public string EnvelopeSent
@@ -47,7 +47,7 @@ namespace CysaDex
         private string mTocPassword = "";
         private bool mTocPlenosPoderes = false;
         
-        private bool museV2Header = false;
+        private bool mUseV2Header = false;
         
         private string mLogFileName = "";
         
@@ -59,7 +59,7 @@ namespace CysaDex
             mCert = encryptionCert;
             mUserName = UserName;
             mPassword = Password;
-            museV2Header = false;
+            mUseV2Header = false;
             mLogFileName = LogFileName;
         }
         
@@ -80,7 +80,7 @@ namespace CysaDex
             mTocPassword = tocPassword;
             mTocPlenosPoderes = tocPlenosPoderes;
             
-            museV2Header = true;
+            mUseV2Header = true;
             mLogFileName = LogFileName;
         }
         
@@ -101,12 +101,12 @@ namespace CysaDex
         {
             ClientOutputFilter filter;
             
-            if (!museV2Header)
+            if (!mUseV2Header)
             {
                 filter = new ClientOutputFilter(mCert, mUserName, mPassword, mLogFileName, this);
                 // DecFileName must be set before the filter is created; later changes do not reach
                 // an existing filter.
-                filter.DecFileName = decFileName;
+                filter.DecFileName = mDecFileName;
                 return filter;
             }
             else

@@ -25,13 +25,13 @@ namespace CysaDex
 	
 			private X509Certificate2 mCert;
 		
-			private string decFileName = "";
+			private string mDecFileName = "";
 			public string DecFileName
 			{
 				get {
-					return decFileName;
+					return mDecFileName;
 				}
-				set { decFileName = value; }
+				set { mDecFileName = value; }
 			}
 			
 			private bool mUseV2Header = false;
@@ -59,7 +59,7 @@ namespace CysaDex
 				mUseV2Header = false;
 				
 				string nowCreated = "";
-				byte[] key = null;
+				byte[] iv = null;
 				byte[] tKey = null;
 				byte[] eTicket = null;
 				string txtPassword = "";
@@ -73,11 +73,11 @@ namespace CysaDex
 				nowCreated = nowCreated.Replace("<$>", ".");
 				
 				//password encryption
-				tKey = wsUserNameTokenAux.generateAESKey(ref key);
+				tKey = wsUserNameTokenAux.generateAESKey(ref iv);
 				// A blank password leaves Password as an empty string instead of ciphertext.
 				if (Password.Trim().Length > 0)
 				{
-					eTicket = wsUserNameTokenAux.cypherCredential(tKey, key, Password);
+					eTicket = wsUserNameTokenAux.cypherCredential(tKey, iv, Password);
 					txtPassword = Convert.ToBase64String(eTicket);
 				}
 				
@@ -86,7 +86,7 @@ namespace CysaDex
 				CReqKey = Convert.ToBase64String(enReqKey);
 				
 				//created encription
-				byte[] e_create =  wsUserNameTokenAux.cypherCredential(tKey, key, nowCreated);
+				byte[] e_create =  wsUserNameTokenAux.cypherCredential(tKey, iv, nowCreated);
 				mCreated = Convert.ToBase64String(e_create);
 				
 				mNonce = CReqKey;
@@ -108,14 +108,14 @@ namespace CysaDex
 				mTocPlenosPoderes = TocPlenosPoderes;
 				
 				string nowCreated = "";
-				byte[] key = null;
+				byte[] iv = null;
 				byte[] tKey = null;
 				byte[] eTicket = null;
 				string txtPassword = "";
 				byte[] enReqKey = null;
 				string CReqKey = "";
 				byte[] digest = null;
-				byte[] notEncrypted = null;
+				byte[] encryptedDigest = null;
 				string digestInB64 = "";
 				
 				//Timestamps/created
@@ -126,11 +126,11 @@ namespace CysaDex
 				nowCreated = nowCreated.Replace("<$>", ".");
 				
 				//password encryption
-				tKey = wsUserNameTokenAux.generateAESKey(ref key);
+				tKey = wsUserNameTokenAux.generateAESKey(ref iv);
 				// Same as the taxpayer: blank password gives an empty Password element.
 				if (Password.Trim().Length > 0)
 				{
-					eTicket = wsUserNameTokenAux.cypherCredential(tKey, key, Password);
+					eTicket = wsUserNameTokenAux.cypherCredential(tKey, iv, Password);
 					txtPassword = Convert.ToBase64String(eTicket);
 				}
 				
@@ -140,8 +140,8 @@ namespace CysaDex
 				
 				//digest (pass + created)
 				digest = wsUserNameTokenAux.buildPasswordDigest(tKey, nowCreated, Password);
-				notEncrypted = wsUserNameTokenAux.cypherCredentialBuffer(tKey, key, digest);
-				digestInB64 = Convert.ToBase64String(notEncrypted);
+				encryptedDigest = wsUserNameTokenAux.cypherCredentialBuffer(tKey, iv, digest);
+				digestInB64 = Convert.ToBase64String(encryptedDigest);
 				
 				mCreated = nowCreated;
 				mNonce = CReqKey;
@@ -154,8 +154,8 @@ namespace CysaDex
 				txtPassword = "";
 				enReqKey = null;
 				CReqKey = "";
-				key = null;
-				notEncrypted = null;
+				iv = null;
+				encryptedDigest = null;
 				digest = null;
 				digestInB64 = "";
 				nowCreated = System.DateTime.UtcNow.ToString("yyyy<@>MM<@>ddTHH<§>mm<§>ss<$>fff") + "Z";
@@ -164,11 +164,11 @@ namespace CysaDex
 				nowCreated = nowCreated.Replace("<$>", ".");
 				
 				//password encryption
-				tKey = wsUserNameTokenAux.generateAESKey(ref key);
+				tKey = wsUserNameTokenAux.generateAESKey(ref iv);
 				// TocPassword must not be null even when no accountant is used, or Trim throws.
 				if (TocPassword.Trim().Length > 0)
 				{
-					eTicket = wsUserNameTokenAux.cypherCredential(tKey, key, TocPassword);
+					eTicket = wsUserNameTokenAux.cypherCredential(tKey, iv, TocPassword);
 					txtPassword = Convert.ToBase64String(eTicket);
 				}
 				
@@ -178,8 +178,8 @@ namespace CysaDex
 				
 				//digest (pass + created)
 				digest = wsUserNameTokenAux.buildPasswordDigest(tKey, nowCreated, TocPassword);
-				notEncrypted = wsUserNameTokenAux.cypherCredentialBuffer(tKey, key, digest);
-				digestInB64 = Convert.ToBase64String(notEncrypted);
+				encryptedDigest = wsUserNameTokenAux.cypherCredentialBuffer(tKey, iv, digest);
+				digestInB64 = Convert.ToBase64String(encryptedDigest);
 				
 				mTocCreated = nowCreated;
 				mTocNonce = CReqKey;
@@ -195,7 +195,7 @@ namespace CysaDex
 			/// </summary>
 			public override SoapFilterResult ProcessMessage(SoapEnvelope envelope)
 			{
-				if (decFileName.Trim().Length > 0)
+				if (mDecFileName.Trim().Length > 0)
 				{
 					XmlNodeList decList = envelope.Body.GetElementsByTagName("declaracao");
 					
@@ -205,7 +205,7 @@ namespace CysaDex
 					{
 						XmlNode newDec = decList[0];
 						
-						byte[] outFile = File.ReadAllBytes(decFileName);
+						byte[] outFile = File.ReadAllBytes(mDecFileName);
 						string eContent = Convert.ToBase64String(outFile);
 						
 						UTF8Encoding tIn = new UTF8Encoding();
@@ -218,8 +218,8 @@ namespace CysaDex
 						newDec.InnerText = newDecInB64;
 						// Writes a copy next to the source named <name>_send.zip; the backslash
 						// makes this Windows-path only.
-						File.WriteAllBytes(Path.GetDirectoryName(decFileName) + @"\"
-							+ Path.GetFileNameWithoutExtension(decFileName) + "_send.zip", File.ReadAllBytes(decFileName));
+						File.WriteAllBytes(Path.GetDirectoryName(mDecFileName) + @"\"
+							+ Path.GetFileNameWithoutExtension(mDecFileName) + "_send.zip", File.ReadAllBytes(mDecFileName));
 					}
 				}
 				

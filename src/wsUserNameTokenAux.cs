@@ -11,25 +11,25 @@ namespace CysaDex
 	/// </summary>
 	public static class wsUserNameTokenAux
 	{
-		// Fresh AES-128 key per token; returns the key and puts the IV in key
-		public static byte[] generateAESKey(ref byte[] key)
+		// Fresh AES-128 key per token; returns the key and puts the IV in iv
+		public static byte[] generateAESKey(ref byte[] iv)
 		{
 			byte[] tKey = null;
-			key = null;
-			AESEncrypt.GetKeys(ref tKey, ref key);
+			iv = null;
+			AESEncrypt.GetKeys(ref tKey, ref iv);
 			return tKey;
 		}
 
 		// Encrypts a text (password, created) with the AES key
-		public static byte[] cypherCredential(byte[] tKey, byte[] key, string value)
+		public static byte[] cypherCredential(byte[] tKey, byte[] iv, string value)
 		{
-			return AESEncrypt.EncryptStringToBytes(value, tKey, key);
+			return AESEncrypt.EncryptStringToBytes(value, tKey, iv);
 		}
 
 		// Encrypts a byte buffer (digest) with the AES key
-		public static byte[] cypherCredentialBuffer(byte[] tKey, byte[] key, byte[] buffer)
+		public static byte[] cypherCredentialBuffer(byte[] tKey, byte[] iv, byte[] buffer)
 		{
-			return AESEncrypt.EncryptByteArray(tKey, key, buffer);
+			return AESEncrypt.EncryptByteArray(tKey, iv, buffer);
 		}
 
 		// Encrypts the AES key with the AT certificate's public key (RSA PKCS#1 v1.5): the Nonce

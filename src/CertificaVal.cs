@@ -36,7 +36,6 @@ namespace CysaDex
 				else
 				{
 					IV = new byte[myRijndael.BlockSize / 8];
-					IV[0] = 0;
 
 					myRijndael.IV = IV;
 				}
@@ -378,7 +377,6 @@ namespace CysaDex
 			X509Certificate2 certCAfromStore = null;
 			foreach (X509Certificate2 cert in storeCACerts.Certificates)
 			{
-				string subjectName = cert.Subject;
 				if (cert.SerialNumber == ATCertSN)
 				{
 					certCAfromStore = cert;
@@ -393,7 +391,6 @@ namespace CysaDex
 			storeCACerts.Open(OpenFlags.ReadOnly);
 			foreach (X509Certificate2 cert in storeCACerts.Certificates)
 			{
-				string subjectName = cert.Subject;
 				if (cert.SerialNumber == ClientCertSN)
 				{
 					certClientFromStore = cert;

@@ -1014,21 +1014,21 @@ namespace CysaDex
 
             try
             {
-                CertifiedInvoiceType[] inInvouce = new CertifiedInvoiceType[mFacturas.Count];      
+                CertifiedInvoiceType[] inInvoices = new CertifiedInvoiceType[mFacturas.Count];      
                 for(int i = 0; i < mFacturas.Count; i++)
                 {
-                    inInvouce[i] = new CertifiedInvoiceType();
-                    inInvouce[i].InvoiceDate = dateTimeFromVBString(mFacturas[i].Data, true, false);
+                    inInvoices[i] = new CertifiedInvoiceType();
+                    inInvoices[i].InvoiceDate = dateTimeFromVBString(mFacturas[i].Data, true, false);
 
                     if (mFacturas[i].ATCud.Trim().Length == 0)
                     {
-                        inInvouce[i].ItemElementName = ItemChoiceType.InvoiceNo;
-                        inInvouce[i].Item = mFacturas[i].Numero;
+                        inInvoices[i].ItemElementName = ItemChoiceType.InvoiceNo;
+                        inInvoices[i].Item = mFacturas[i].Numero;
                     }
                     else
                     {
-                        inInvouce[i].ItemElementName = ItemChoiceType.ATCUD;
-                        inInvouce[i].Item = mFacturas[i].ATCud;
+                        inInvoices[i].ItemElementName = ItemChoiceType.ATCUD;
+                        inInvoices[i].Item = mFacturas[i].ATCud;
                     }
 
                    
@@ -1043,7 +1043,7 @@ namespace CysaDex
 
                 DateTime outDate = DateTime.MinValue;
                 Boolean outValid = false;
-                var outRet = svc.DomesticCertificationSubmission(Empresa_NIF, TaxFreeCommCode, inInvouce, inCert, out outDate, out outValid);
+                var outRet = svc.DomesticCertificationSubmission(Empresa_NIF, TaxFreeCommCode, inInvoices, inCert, out outDate, out outValid);
 
                 ret.RetCode = outRet.ReturnCode;
                 ret.RetDescription = outRet.ReturnMessage;
@@ -1432,21 +1432,21 @@ namespace CysaDex
 
             try
             {
-                CertifiedInvoiceType[] inInvouce = new CertifiedInvoiceType[mFacturas.Count];
+                CertifiedInvoiceType[] inInvoices = new CertifiedInvoiceType[mFacturas.Count];
                 for (int i = 0; i < mFacturas.Count; i++)
                 {
-                    inInvouce[i] = new CertifiedInvoiceType();
-                    inInvouce[i].InvoiceDate = dateTimeFromVBString(mFacturas[i].Data, true, false);
+                    inInvoices[i] = new CertifiedInvoiceType();
+                    inInvoices[i].InvoiceDate = dateTimeFromVBString(mFacturas[i].Data, true, false);
 
                     if (mFacturas[i].ATCud.Trim().Length == 0)
                     {
-                        inInvouce[i].ItemElementName = ItemChoiceType.InvoiceNo;
-                        inInvouce[i].Item = mFacturas[i].Numero;
+                        inInvoices[i].ItemElementName = ItemChoiceType.InvoiceNo;
+                        inInvoices[i].Item = mFacturas[i].Numero;
                     }
                     else
                     {
-                        inInvouce[i].ItemElementName = ItemChoiceType.ATCUD;
-                        inInvouce[i].Item = mFacturas[i].ATCud;
+                        inInvoices[i].ItemElementName = ItemChoiceType.ATCUD;
+                        inInvoices[i].Item = mFacturas[i].ATCud;
                     }
 
 
@@ -1465,7 +1465,7 @@ namespace CysaDex
 
                 DateTime outDate = DateTime.MinValue;
                 Boolean outValid = false;
-                var outRet = svc.ForeignCertificationSubmission(Empresa_NIF, TaxFreeCommCode, inInvouce, inCert, out outDate, out outValid);
+                var outRet = svc.ForeignCertificationSubmission(Empresa_NIF, TaxFreeCommCode, inInvoices, inCert, out outDate, out outValid);
 
                 ret.RetCode = outRet.ReturnCode;
                 ret.RetDescription = outRet.ReturnMessage;
